@@ -2445,6 +2445,7 @@ namespace VELDATOR
                 cmd.CommandText = sql;
                 Object tempID = cmd.ExecuteScalar(); 
                 returnTempId = int.Parse(tempID.ToString()) ;
+                myHashBlockEmailName.Add(tempEmailName);
                 if (tempWebsiteID > 0)
                 {
                     sql = "update calriren_website set emailnumber=emailnumber-1 where id=" + tempWebsiteID;

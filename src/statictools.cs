@@ -40,9 +40,9 @@ namespace VELDATOR
         static StaticTools()
         {
             //创建错误日志文件夹
-            if (!System.IO.Directory.Exists("emailexpert.ErrorLog"))
+            if (!System.IO.Directory.Exists("tempErrorLog"))
             {
-                System.IO.Directory.CreateDirectory("emailexpert.ErrorLog");
+                System.IO.Directory.CreateDirectory("tempErrorLog");
             }
 
             //创建网站列表文件夹
