@@ -35,3 +35,5 @@ export PATH="$ROOT/stubs/bin:$PATH"
 "$ROOT/stubs/mailer/install.sh" "$OUT" || exit 1
 
 cd "$OUT" && mono VELDATOR.exe "$@"
+# After 清空数据库 the program restarts itself as a new process: keep the stand-ins until it ends.
+while pgrep -f "$OUT/VELDATOR.exe" > /dev/null; do sleep 1; done

@@ -895,6 +895,10 @@ namespace VELDATOR
                 return;
             }
             stopSearch();
+            //删除任务和关键词的网址缓存文件，新的任务和关键词会重新使用这些编号
+            List<calriren_keyword> tempKeywordList = new List<calriren_keyword>();
+            DataBase.keyword_Read(tempKeywordList);
+            tempKeywordList.ForEach(k => DataBase.searchTask_Delete(k.id));
             DataBase.deleteDB();
             Application.Restart();
         }
