@@ -458,6 +458,7 @@ namespace VELDATOR
         {
             StringBuilder builder = new StringBuilder("moaexpert");
             builder.Append("<searchthread>" + mySearchThread + "</searchthread>");
+            builder.Append("<searchmaxsuburl>" + mySearchMaxSubUrl + "</searchmaxsuburl>");
             // The keyword is written as typed. On the next start it comes back lowercased and
             // trimmed.
             builder.Append("<keyword>" + myKeyWord + "</keyword>");

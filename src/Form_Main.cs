@@ -155,10 +155,21 @@ namespace VELDATOR
             {
                 return;
             }
+            deleteUrlCaches();
             DataBase.keyword_Delete(0);
             DataBase.website_ClearCountCache();
             loadKeywordList();
             listView_keyword_SelectedIndexChanged(sender, e);
+        }
+
+        /// <summary>
+        /// 删除每个关键词的任务和网址缓存文件，新的任务和关键词会重新使用这些编号
+        /// </summary>
+        private void deleteUrlCaches()
+        {
+            List<calriren_keyword> tempKeywordList = new List<calriren_keyword>();
+            DataBase.keyword_Read(tempKeywordList);
+            tempKeywordList.ForEach(k => DataBase.searchTask_Delete(k.id));
         }
 
         #endregion
@@ -275,12 +286,14 @@ namespace VELDATOR
             button_pause.Text = "暂停搜索";
 
             //先采集上次没有采集完的网站
+            List<calriren_website> tempWebsiteList = new List<calriren_website>();
+            DataBase.website_Read(tempWebsiteList, mySearchKeyword, 0, false, 0, 0, "", "");
             tempUrlList = new List<string>();
             DataBase.keyword_readNeedSearchUrl(mySearchKeyword.id, tempUrlList);
             DataBase.keyword_saveNeedSearchUrl(mySearchKeyword.id, new List<string>());
             foreach (string tempUrl in tempUrlList)
             {
-                putNeedSearchUrl(tempUrl);
+                putNeedSearchUrl(tempUrl, tempWebsiteList);
             }
 
             myTaskIndex = 0;
@@ -312,23 +325,30 @@ namespace VELDATOR
         /// <summary>
         /// 导入或者上次未采集的网址，直接交给邮址搜索器
         /// </summary>
-        private void putNeedSearchUrl(string tempUrl)
+        private void putNeedSearchUrl(string tempUrl, List<calriren_website> tempWebsiteList)
         {
-            calriren_website tempWebsite = new calriren_website();
-            tempWebsite.homepage = StaticTools.getTopDomain(tempUrl);
-            if (tempWebsite.homepage.Length < 1 || myPendingDic.ContainsKey(tempWebsite.homepage))
+            string tempHomepage = StaticTools.getTopDomain(tempUrl);
+            if (tempHomepage.Length < 1 || myPendingDic.ContainsKey(tempHomepage))
             {
                 return;
             }
-            tempWebsite.keyword = mySearchKeyword;
-            if (myHistoryHash.Contains(tempWebsite.homepage))
+            //本关键词的网站只采集还没有采集过的，屏蔽的网站不采集
+            calriren_website tempWebsite = tempWebsiteList.Find(w => w.homepage == tempHomepage);
+            if (tempWebsite == null)
             {
-                tempWebsite.id = DataBase.website_getID(tempWebsite.homepage);
-            }
-            if (tempWebsite.id <= 0)
-            {
+                if (myHistoryHash.Contains(tempHomepage) || myBlockHash.Contains(tempHomepage))
+                {
+                    return;
+                }
+                tempWebsite = new calriren_website();
+                tempWebsite.homepage = tempHomepage;
+                tempWebsite.keyword = mySearchKeyword;
                 DataBase.website_Insert(tempWebsite);
-                myHistoryHash.Add(tempWebsite.homepage);
+                myHistoryHash.Add(tempHomepage);
+            }
+            else if (tempWebsite.urlnumber != 0)
+            {
+                return;
             }
             myPendingDic.Add(tempWebsite.homepage, tempWebsite);
             myEmailHunter.putWebsite(tempWebsite);
@@ -895,10 +915,7 @@ namespace VELDATOR
                 return;
             }
             stopSearch();
-            //删除任务和关键词的网址缓存文件，新的任务和关键词会重新使用这些编号
-            List<calriren_keyword> tempKeywordList = new List<calriren_keyword>();
-            DataBase.keyword_Read(tempKeywordList);
-            tempKeywordList.ForEach(k => DataBase.searchTask_Delete(k.id));
+            deleteUrlCaches();
             DataBase.deleteDB();
             Application.Restart();
         }

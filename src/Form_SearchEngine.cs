@@ -39,6 +39,7 @@ namespace VELDATOR
             //已经找到的网址
             HashSet<string> tempHashUrl = new HashSet<string>();
             DataBase.searchTask_readCacheUrlList(tempSearchTask.id, tempHashUrl);
+            tempSearchTask.webnumber = tempHashUrl.Count;
 
             //从缓存的页面继续，否则从第一页开始
             string tempPageUrl = DataBase.searchTask_readCacheWebbrowserUrl(tempSearchTask.id);

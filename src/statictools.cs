@@ -185,8 +185,11 @@ namespace VELDATOR
         static public void openWebsite(String tempUrl)
         {
             // Process.Start with a web address hands it to the shell, which opens it in the
-            // default browser.
-            System.Diagnostics.Process.Start(tempUrl);
+            // default browser. Mono's Process.Start does not, so there xdg-open does it.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", tempUrl);
+            else
+                System.Diagnostics.Process.Start(tempUrl);
         }
 
         /// <summary>
@@ -722,7 +725,7 @@ namespace VELDATOR
             String tempPath = System.Windows.Forms.Application.ExecutablePath;
 
             //获取启动File
-            int pos2 = tempPath.LastIndexOf("\\");
+            int pos2 = tempPath.LastIndexOfAny(new char[] { '\\', '/' });
             // Example: the executable C:\Apps\Tool.exe puts pos2 at the last backslash and gives
             // tempFile "Tool". That name is used for the marker file, the .lnk file and the
             // description.

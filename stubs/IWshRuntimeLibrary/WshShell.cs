@@ -2,7 +2,7 @@
  * Stand-in for the Windows Script Host interop (IWshRuntimeLibrary), which does not exist off
  * Windows. It offers only what StaticTools.createShortCut calls: WshShell.CreateShortcut and the
  * IWshShortcut members it sets. Save writes a small text shortcut file at the given path instead
- * of a binary .lnk, making the folder first when it is missing.
+ * of a binary .lnk.
  */
 using System.IO;
 using System.Text;
@@ -50,7 +50,6 @@ namespace IWshRuntimeLibrary
             sb.Append("WindowStyle=" + WindowStyle + "\n");
             sb.Append("Description=" + Description + "\n");
             sb.Append("IconLocation=" + IconLocation + "\n");
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(myPath)));
             File.WriteAllText(myPath, sb.ToString());
         }
     }
