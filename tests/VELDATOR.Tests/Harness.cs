@@ -31,7 +31,6 @@ namespace VELDATOR.Tests
         public static string Repo, Work;
         static Process web;
         static readonly Dictionary<string, int> counters = new Dictionary<string, int>();
-        static string marker;
 
         public App()
         {
@@ -63,10 +62,6 @@ namespace VELDATOR.Tests
             Environment.SetEnvironmentVariable("BROWSER", Work + "/browser.sh");
             Run("sh", "\"" + Repo + "/stubs/mailer/install.sh\" \"" + Work + "\"", true);
 
-            // createShortCut leaves its marker beside the running exe (here the test host).
-            string exe = Application.ExecutablePath;
-            marker = exe.Substring(0, exe.Length - 4) + ".shortcut";
-            File.Delete(marker);
             // The program's first start: imports the stand-in's engine templates.
             NewMain().Dispose();
         }
@@ -74,7 +69,6 @@ namespace VELDATOR.Tests
         public void Dispose()
         {
             try { web.Kill(); } catch (InvalidOperationException) { }
-            File.Delete(marker);
             try { Directory.Delete(Work, true); } catch (IOException) { }
         }
 
