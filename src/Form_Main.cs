@@ -260,22 +260,16 @@ namespace VELDATOR
             }
 
             mySearchKeyword = myKeyword;
-            myHistoryHash = new HashSet<string>();
-            myBlockHash = new HashSet<string>();
-            myAdFilterHash = new HashSet<string>();
             myPendingDic = new Dictionary<string, calriren_website>();
             List<string> tempUrlList = new List<string>();
             DataBase.website_ReadHistory(tempUrlList, mySearchKeyword);
-            myHistoryHash.UnionWith(tempUrlList);
+            myHistoryHash = new HashSet<string>(tempUrlList);
             List<calriren_website> tempBlockList = new List<calriren_website>();
             DataBase.website_BlockListRead(tempBlockList);
-            foreach (calriren_website tempWebsite in tempBlockList)
-            {
-                myBlockHash.Add(tempWebsite.homepage);
-            }
+            myBlockHash = new HashSet<string>(tempBlockList.ConvertAll(w => w.homepage));
             tempUrlList = new List<string>();
             DataBase.adfilturl_read(tempUrlList);
-            myAdFilterHash.UnionWith(tempUrlList);
+            myAdFilterHash = new HashSet<string>(tempUrlList);
             DataBase.blockemail_read(new List<calriren_blockemail>());
 
             myEmailHunter = new EmailHunter3();
