@@ -911,6 +911,8 @@ namespace VELDATOR
             stopSearch();
             deleteUrlCaches();
             DataBase.deleteDB();
+            // 删除引擎模板缓存文件，重启后如同首次启动重新下载并导入引擎模板
+            System.IO.File.Delete("tempEngineTemplet\\tempEngineTemplet20150624.calriren");
             Application.Restart();
         }
 
