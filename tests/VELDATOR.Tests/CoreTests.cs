@@ -1,7 +1,7 @@
 /*
- * Issue 2: the pieces the search rests on. The database opens from the seed and resolves a site's
- * country from its domain or, without one, from its IP; Config's settings survive saveConfig and
- * a reload; the rules of EmailFilter.findEmailNames and of AdvancedWebsiteFilter.filter/urlFilter.
+ * The pieces the search rests on. The database opens from the seed and resolves a site's country
+ * from its domain or, without one, from its IP; Config's settings survive saveConfig and a
+ * reload; the rules of EmailFilter.findEmailNames and of AdvancedWebsiteFilter.filter/urlFilter.
  */
 using System.Collections.Generic;
 using Xunit;

@@ -1,7 +1,7 @@
 /*
- * Issues 3 and 4: the engine templates and the engine page walker. Form_SearchEngineEdit edits and
- * saves a template opened from Form_SearchEngineList, creates one behind the RightCode check and
- * refuses an empty name or url. Form_SearchEngine, run as WebsiteHunter runs it against the web
+ * The engine templates and the engine page walker. Form_SearchEngineEdit edits and saves a
+ * template opened from Form_SearchEngineList, creates one behind the RightCode check and refuses
+ * an empty name or url. Form_SearchEngine, run as WebsiteHunter runs it against the web
  * stand-in, walks every result page of each engine, resumes a stopped walk from its cached page
  * without repeats, counts captcha pages as failures, and shows its window only with engineFace.
  */

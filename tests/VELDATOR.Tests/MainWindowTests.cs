@@ -1,8 +1,7 @@
 /*
- * Issue 5: Form_Main's jobs other than the search run, through its own handlers on a shown window
- * (design.md "Main window" items 1-3 and 6-13): start and closing, keywords, tasks, results with
- * their pager and filters, site and address actions, export, the mailer, import, settings, the
- * tool windows and shortcut, and the database menu.
+ * Form_Main's jobs other than the search run, through its own handlers on a shown window: start
+ * and closing, keywords, tasks, results with their pager and filters, site and address actions,
+ * export, the mailer, import, settings, the tool windows and shortcut, and the database menu.
  */
 using System;
 using System.Collections.Generic;

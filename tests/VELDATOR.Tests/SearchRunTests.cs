@@ -1,10 +1,10 @@
 /*
- * Issue 7: Form_Main's search run against the web stand-in (design.md "Main window" items 4-5).
- * A keyword's search in each crawl mode stores the matching sites and business addresses, leaving
- * out basic-filtered, blocked and advanced-filtered sites and blocked addresses; pause, resume,
- * stop and a later start finish without repeats, also for a site another keyword found before;
- * a second search adds nothing; auto-shutdown runs the shutdown stand-in; a search without a
- * keyword or an enabled engine is refused; and the basic filter's categories.
+ * Form_Main's search run against the web stand-in. A keyword's search in each crawl mode stores
+ * the matching sites and business addresses, leaving out basic-filtered, blocked and
+ * advanced-filtered sites and blocked addresses; pause, resume, stop and a later start finish
+ * without repeats, also for a site another keyword found before; a second search adds nothing;
+ * auto-shutdown runs the shutdown stand-in; a search without a keyword or an enabled engine is
+ * refused; and the basic filter's categories.
  */
 using System;
 using System.Collections.Generic;
