@@ -57,9 +57,9 @@ namespace VELDATOR.Tests
             App.Select(f, list, Row(f, list, good[0]).Name);
             UI.Call(f, remove);
             Assert.DoesNotContain(good[0], rows());
-            Row(f, list, good[1]).Checked = Row(f, list, good[2]).Checked = true;
+            Row(f, list, good[1]).Checked = true;
             UI.Call(f, batch);
-            Assert.Empty(stored().Intersect(good));
+            Assert.Equal(new[] { good[2] }, stored().Intersect(good));
             UI.Call(f, "刷新列表ToolStripMenuItem_Click");
             Assert.Equal(stored(), rows());
 
