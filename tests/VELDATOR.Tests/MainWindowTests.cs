@@ -21,7 +21,7 @@ namespace VELDATOR.Tests
     {
         static ListView LV(Form f, string name) { return App.Get<ListView>(f, name); }
 
-        static string[] Rows(Form f, string listView, params int[] cols)
+        internal static string[] Rows(Form f, string listView, params int[] cols)
         {
             return LV(f, listView).Items.Cast<ListViewItem>()
                 .Select(i => string.Join("|", cols.Select(c => i.SubItems[c].Text))).ToArray();

@@ -22,17 +22,12 @@ namespace VELDATOR.Tests
             return App.Get<ListView>(f, listView).Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == text);
         }
 
-        static string[] Column(Form f, string listView, int col)
-        {
-            return App.Get<ListView>(f, listView).Items.Cast<ListViewItem>().Select(i => i.SubItems[col].Text).ToArray();
-        }
-
         /// <summary>Runs a blocklist window's jobs on entries good[0..2]; stored() reads its table.</summary>
         static void Blocklist(Form f, string box, string add, string list, string remove, string batch, string[] good, string bad, Func<string[]> stored)
         {
             UI.Call(f, "Show");
             UI.Pump(() => !App.Get<Timer>(f, "timer1").Enabled, 10);
-            Func<string[]> rows = () => Column(f, list, 1);
+            Func<string[]> rows = () => MainWindowTests.Rows(f, list, 1);
             Assert.Equal(stored(), rows());
 
             App.Get<TextBox>(f, box).Text = bad;
@@ -139,25 +134,25 @@ namespace VELDATOR.Tests
 
                     App.Get<CheckBox>(f, "checkBox_onlyShowEnalbed").Checked = true;
                     UI.Call(f, "刷新列表ToolStripMenuItem_Click");
-                    Assert.Equal(new[] { "AlphaSearch", "BetaFind" }, Column(f, lv, 1).OrderBy(x => x));
+                    Assert.Equal(new[] { "AlphaSearch", "BetaFind" }, MainWindowTests.Rows(f, lv, 1).OrderBy(x => x));
                     App.Get<CheckBox>(f, "checkBox_onlyShowEnalbed").Checked = false;
                     UI.Call(f, "刷新列表ToolStripMenuItem_Click");
 
-                    string[] all = Column(f, lv, 1);
+                    string[] all = MainWindowTests.Rows(f, lv, 1);
                     UI.Call(f, "全部勾选ToolStripMenuItem_Click");
                     UI.Call(f, "备份引擎模板ToolStripMenuItem1_Click", backup);
                     UI.Call(f, "清空所有模板ToolStripMenuItem_Click");
-                    Assert.Empty(Column(f, lv, 1));
+                    Assert.Empty(MainWindowTests.Rows(f, lv, 1));
                     Assert.Equal(0, DataBase.searchEngine_read(new List<calriren_searchengine>(), false));
                     UI.Call(f, "导入引擎模板ToolStripMenuItem_Click_1", backup);
-                    Assert.Equal(all, Column(f, lv, 1));
+                    Assert.Equal(all, MainWindowTests.Rows(f, lv, 1));
 
                     App.Select(f, lv, Row(f, lv, "ListOne").Name);
                     UI.Call(f, "删除引擎模板ToolStripMenuItem_Click");
                     UI.Call(f, "全部反选ToolStripMenuItem_Click");
                     Row(f, lv, "ListTwo").Checked = true;
                     UI.Call(f, "批量删除ToolStripMenuItem_Click_1");
-                    Assert.Equal(all.Where(n => !n.StartsWith("List")), Column(f, lv, 1));
+                    Assert.Equal(all.Where(n => !n.StartsWith("List")), MainWindowTests.Rows(f, lv, 1));
                     var left = new List<calriren_searchengine>();
                     DataBase.searchEngine_read(left, false);
                     Assert.Equal(all.Where(n => !n.StartsWith("List")).OrderBy(x => x), left.Select(e => e.name).OrderBy(x => x));
@@ -229,16 +224,16 @@ namespace VELDATOR.Tests
                     UI.Call(f, "下载缓存表ToolStripMenuItem_Click");
                     var stored = new List<string>();
                     DataBase.adfilturl_read(stored);
-                    Assert.Equal(stored, Column(f, lv, 1));
+                    Assert.Equal(stored, MainWindowTests.Rows(f, lv, 1));
                     App.Select(f, lv, Row(f, lv, "http://www.cache-one.cn").Name);
                     UI.Call(f, "删除ToolStripMenuItem_Click");
                     stored.Remove("http://www.cache-one.cn");
-                    Assert.Equal(stored, Column(f, lv, 1));
+                    Assert.Equal(stored, MainWindowTests.Rows(f, lv, 1));
                     var after = new List<string>();
                     DataBase.adfilturl_read(after);
                     Assert.Equal(stored, after);
                     UI.Call(f, "清空缓存表ToolStripMenuItem_Click");
-                    Assert.Empty(Column(f, lv, 1));
+                    Assert.Empty(MainWindowTests.Rows(f, lv, 1));
                     Assert.Equal(0, DataBase.adfilturl_read(new List<string>()));
                 }
             }
