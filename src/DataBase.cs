@@ -2411,13 +2411,14 @@ namespace VELDATOR
             {
                 return 0;
             }
-            // The id list goes verbatim inside IN(...). The table is then re-read through
-            // blockemail_read, whose set update applies only while the set is empty.
+            // The id list goes verbatim inside IN(...). The in-memory set is then emptied and
+            // re-seeded by blockemail_read from the rows that are left.
             String sql = "delete from calriren_blockemail where id in(" + tempBlockEmailIDText + ")";
             cmd.CommandText = sql;
             cmd.ExecuteNonQuery();
 
             List<calriren_blockemail> tempBlockEmailList = new List<calriren_blockemail>();
+            myHashBlockEmailName.Clear();
             blockemail_read(tempBlockEmailList);
         
 

@@ -69,6 +69,7 @@ namespace VELDATOR.Tests
         public void Email_blocklist_adds_imports_backs_up_removes_and_clears()
         {
             using (var f = new Form_EmailBlockList())
+            {
                 Blocklist(f, "textBox_Email", "button_insertEmail_Click", "listView_Email", "从黑名单移除ToolStripMenuItem1_Click", "批量移除ToolStripMenuItem1_Click",
                     new[] { "one@blk-mail.de", "two@blk-mail.de", "three@blk-mail.de" }, "four at blk-mail.de", () =>
                     {
@@ -76,6 +77,14 @@ namespace VELDATOR.Tests
                         DataBase.blockemail_read(l);
                         return l.Select(b => b.name).ToArray();
                     });
+                // An address taken out by 批量移除 is no longer blocked and can be added again.
+                Row(f, "listView_Email", "two@blk-mail.de").Checked = true;
+                UI.Call(f, "批量移除ToolStripMenuItem1_Click");
+                Assert.False(DataBase.bockemail_contains("two@blk-mail.de"));
+                App.Get<TextBox>(f, "textBox_Email").Text = "two@blk-mail.de";
+                UI.Call(f, "button_insertEmail_Click");
+                Assert.Contains("two@blk-mail.de", MainWindowTests.Rows(f, "listView_Email", 1));
+            }
             Assert.True(DataBase.bockemail_contains("one@blk-mail.de"));
         }
 
