@@ -106,13 +106,12 @@ namespace VELDATOR
         static public bool urlFilter(string tempUrl)
         {
             // Same substring rule as filter, applied to the whole URL string, so a keyword can
-            // match in the host, the path or the query. The URL is not lowercased here, and the
-            // keywords are always lowercase.
+            // match in the host, the path or the query. The URL is lowercased like the keywords.
             if (myUrlKeyWordList.Count > 0)
             {
                 foreach (String tempKeyWord in myUrlKeyWordList)
                 {
-                    if (tempUrl.Contains(tempKeyWord))
+                    if (tempUrl.ToLower().Contains(tempKeyWord))
                         return false;
                 }
             }

@@ -566,7 +566,7 @@ namespace VELDATOR
                     tempWebsite.homepage = dr.GetString(2);
                     tempWebsite.emailnumber = dr.GetInt32(3);
                     tempWebsite.urlnumber = dr.GetInt32(4);
-                    tempWebsite.country.id = dr.GetInt32(5);
+                    tempWebsite.country = country_readByID(dr.GetInt32(5));
                     tempWebsite.ip = dr.GetString(6); 
                     tempWebsite.blocked = dr.GetInt32(7);
                     tempWebsite.logtime = dr.GetDateTime(8);
@@ -598,7 +598,7 @@ namespace VELDATOR
                     tempWebsite.id = dr.GetInt32(2);
                     tempWebsite.emailnumber = dr.GetInt32(3);
                     tempWebsite.urlnumber = dr.GetInt32(4);
-                    tempWebsite.country.id = dr.GetInt32(5);
+                    tempWebsite.country = country_readByID(dr.GetInt32(5));
                     tempWebsite.ip = dr.GetString(6);
                     tempWebsite.blocked = dr.GetInt32(7);
                     tempWebsite.logtime = dr.GetDateTime(8);
@@ -698,6 +698,7 @@ namespace VELDATOR
             // callers can size their pager.
             String sql = "";
             int totalCount = 0;
+            SQLiteDataReader dr = null;
             try
             {
                 String mySelect = "select id,title,desc1,homepage,emailnumber,urlnumber,ip,country,logtime from calriren_website";
@@ -773,7 +774,7 @@ namespace VELDATOR
                 Console.WriteLine("sql=" + sql);
                 cmd.CommandText = sql;
 
-                SQLiteDataReader dr = cmd.ExecuteReader();
+                dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
                     calriren_website tempWebsite = new calriren_website();
@@ -816,9 +817,11 @@ namespace VELDATOR
             }
             catch (Exception ex)
             {
-                // On any error the parameters are cleared so the next caller starts clean. A
+                // On any error the reader is closed and the parameters are cleared so the next
+                // caller starts clean. A
                 // message box is shown, and the count found so far is returned; the list may be
                 // partly filled.
+                if (dr != null) { dr.Close(); }
                 cmd.Parameters.Clear();
                 MessageBox.Show("程序运行出错website_Read(List<calriren_website> tempWebsiteList, calriren_keyword tempKeyWord, int tempCountryIndex, Boolean tempFilterNoEmail, int tempStartRecordNumber, int tempPageSize)\r\n\r\n" + ex.Message + "\r\n\r\n" + sql+"\r\n\r\n请将此错误截图给客服人员解决 客服QQ:123456789", "摩雅软件提醒您");
                 return totalCount;
@@ -2042,7 +2045,8 @@ namespace VELDATOR
             // The file must start with the backup header, or nothing happens. It is split on
             // backticks, and element 0 (the header part) is skipped. Each later element has its
             // name, enabled and codedata pulled from tags, and the engine is inserted or updated
-            // by name. All of this happens in one transaction.
+            // by name, then given the enabled value when the tag holds a number. All of this
+            // happens in one transaction.
             String tempResultString = StaticTools.readFile(tempFileName);
             if (tempResultString.StartsWith("<VELDATOR引擎备份文件>"))
             {
@@ -2061,6 +2065,10 @@ namespace VELDATOR
 
                     tempEngine.text = StaticTools.midEx(tempArray[i], "<codedata>", "</codedata>");
                     searchEngine_insertEx(tempEngine);
+                    if (StaticTools.isNumber(tempEnabled))
+                    {
+                        searchEngine_setEnabled(tempEngine.id, tempEngine.enabled);
+                    }
                 }
                 commit();
             }
@@ -2212,6 +2220,7 @@ namespace VELDATOR
             // are named after them. Errors are shown in a message box and not rethrown.
             String sql = "";
             String sql2 = "";
+            SQLiteDataReader dr = null;
 
             try
             {
@@ -2246,7 +2255,7 @@ namespace VELDATOR
 
                 // This still runs after a full wipe, but then it finds no files left to delete.
                 cmd.CommandText = sql2;
-                SQLiteDataReader dr = cmd.ExecuteReader();
+                dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
                     int taskIndex = dr.GetInt32(0);
@@ -2271,6 +2280,7 @@ namespace VELDATOR
             }
             catch (Exception ex)
             {
+                if (dr != null) { dr.Close(); }
                 MessageBox.Show("错误:searchTask_Delete(int tempKeyWordID)\r\n\r\n" + ex.Message + "\r\n\r\n" + sql + "\r\n\r\n请将些错误截图给客服QQ:123456789", "摩雅软件提醒您");
             }
         }

@@ -168,9 +168,9 @@ namespace VELDATOR
                 if (vDomainLevel == 1)
                 {
                     string vRightStr = ",aero,biz,co,com,coop,edu,firm,gov,gen,int,info,idv,ind,mil,mobi,museum,net,name,nom,org,pro,xxx,";
-                    // A plain substring test against the list, without the surrounding commas used
-                    // for two-letter endings.
-                    if (!vRightStr.Contains(tempStrArray[vDomainLevel]))
+                    // An exact match against the list, with the same surrounding commas as for
+                    // two-letter endings.
+                    if (!vRightStr.Contains("," + tempStrArray[vDomainLevel] + ","))
                     {
                         return false;
                     }
@@ -186,7 +186,7 @@ namespace VELDATOR
                 if (vDomainLevel == 1)
                 {
                     string vRightStr = ",aero,biz,co,com,coop,edu,firm,gov,gen,int,info,idv,ind,mil,mobi,museum,net,name,nom,org,pro,xxx,";
-                    if (!vRightStr.Contains(tempStrArray[vDomainLevel]))
+                    if (!vRightStr.Contains("," + tempStrArray[vDomainLevel] + ","))
                     {
                         return false;
                     }
@@ -248,7 +248,7 @@ namespace VELDATOR
             int tempLength = tempText.Length;
             int vFirstLoc = tempText.IndexOf('@', 0);
             int tempEndLoc = 0;
-            while (vFirstLoc > 0)
+            while (vFirstLoc >= 0)
             {
                 int vTempLastLoc = tempText.IndexOf("@", vFirstLoc + 1);
                 // Each window spans up to 40 characters either side of the current '@' but never

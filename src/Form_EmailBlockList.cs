@@ -96,6 +96,7 @@ namespace VELDATOR
                 blockemail.name = lvItem.SubItems[1].Text;
                 DataBase.blockemail_remove(blockemail);
                 listView_Email.Items.Remove(lvItem);
+                loadEmailList();
             }
         }
         private void 全部勾选ToolStripMenuItem1_Click(object sender, EventArgs e)

@@ -110,6 +110,7 @@ namespace VELDATOR
                     // Name holds the id as a string, so it is parsed back to an int for DataBase.
                     DataBase.website_BlockRemove(int.Parse(tempId.Name));
                     listView_website.Items.Remove(tempId);
+                    loadWebsiteList();
                 }
             }
         }
@@ -150,6 +151,7 @@ namespace VELDATOR
                     }
                 }
                 DataBase.website_BlockRemove(tempIds);
+                loadWebsiteList();
             }
         }
 

@@ -791,8 +791,8 @@ namespace VELDATOR
             //获取 表头
             for (int i = 0; i < tempListView.Columns.Count; i++)
             {
-                // Every header and cell is wrapped in double quotes and joined with commas, with
-                // one \r\n-separated line per row.
+                // Every header and cell is wrapped in double quotes, with a quote inside a cell
+                // doubled, and joined with commas, with one \r\n-separated line per row.
                 if (i == 0)
                     tempText = "\"" + tempListView.Columns[i].Text + "\"";
                 else
@@ -817,9 +817,9 @@ namespace VELDATOR
                 for (int y = 0; y < tempColumnCount; y++)
                 {
                     if (y == 0)
-                        tempRow = "\"" + tempListView.Items[x].SubItems[y].Text + "\"";
+                        tempRow = "\"" + tempListView.Items[x].SubItems[y].Text.Replace("\"", "\"\"") + "\"";
                     else
-                        tempRow = tempRow + ",\"" + tempListView.Items[x].SubItems[y].Text + "\"";
+                        tempRow = tempRow + ",\"" + tempListView.Items[x].SubItems[y].Text.Replace("\"", "\"\"") + "\"";
 
 
 
@@ -882,9 +882,9 @@ namespace VELDATOR
                 for (int y = 0; y < tempColumnCount; y++)
                 {
                     if (y == 0)
-                        tempRow = "\"" + tempListView.CheckedItems[x].SubItems[y].Text + "\"";
+                        tempRow = "\"" + tempListView.CheckedItems[x].SubItems[y].Text.Replace("\"", "\"\"") + "\"";
                     else
-                        tempRow = tempRow + ",\"" + tempListView.CheckedItems[x].SubItems[y].Text + "\"";
+                        tempRow = tempRow + ",\"" + tempListView.CheckedItems[x].SubItems[y].Text.Replace("\"", "\"\"") + "\"";
 
 
 
@@ -999,7 +999,7 @@ namespace VELDATOR
 
                 hostname = hostname.Replace("http://", "");
                 hostname = hostname.Replace("https://", "");
-                hostname = hostname.Replace("/", "");
+                hostname = hostname.Split('/')[0];
 
 
                 IPAddress[] ips;

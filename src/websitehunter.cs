@@ -108,9 +108,12 @@ namespace VELDATOR
             // are still queued.
             if (!this.mySearchOrder.searchStop)
             {
-                if (resultUrlQueue.Count > 0)
+                lock (resultUrlQueue)
                 {
-                    tempList.Add(this.resultUrlQueue.Dequeue());
+                    if (resultUrlQueue.Count > 0)
+                    {
+                        tempList.Add(this.resultUrlQueue.Dequeue());
+                    }
                 }
             }
 

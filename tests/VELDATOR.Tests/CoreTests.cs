@@ -1,7 +1,8 @@
 /*
  * The pieces the search rests on. The database opens from the seed and resolves a site's country
- * from its domain or, without one, from its IP; Config's settings survive saveConfig and a
- * reload; the rules of EmailFilter.findEmailNames and of AdvancedWebsiteFilter.filter/urlFilter.
+ * from its domain or, without one, from its IP, which getHostIP looks up for a URL's host;
+ * Config's settings survive saveConfig and a reload; the rules of EmailFilter.findEmailNames and
+ * of AdvancedWebsiteFilter.filter/urlFilter.
  */
 using System.Collections.Generic;
 using Xunit;
@@ -27,6 +28,12 @@ namespace VELDATOR.Tests
             DataBase.country_read(countries);
             Assert.Equal(52, countries.Count);
             Assert.Equal(country, DataBase.country_read(new calriren_website { homepage = homepage, ip = ip }).name);
+        }
+
+        [Fact]
+        public void Host_ip_is_looked_up_for_the_host_of_a_url_with_a_path()
+        {
+            Assert.NotEqual("", StaticTools.getHostIP("http://localhost/contact.html"));
         }
 
         [Fact]

@@ -55,6 +55,7 @@ namespace VELDATOR.Tests
             Row(f, list, good[1]).Checked = true;
             UI.Call(f, batch);
             Assert.Equal(new[] { good[2] }, stored().Intersect(good));
+            Assert.Equal(stored(), rows());
             UI.Call(f, "刷新列表ToolStripMenuItem_Click");
             Assert.Equal(stored(), rows());
 
