@@ -224,8 +224,7 @@ namespace VELDATOR
         }
 
         /// <summary>
-        /// Each filter property only wraps its field. Callers reach the BBS and Others filters
-        /// under the names basicFiterBBS and basicFtilerOthers.
+        /// Each filter property only wraps its field.
         /// </summary>
         public static bool basicFilterB2B
         {
@@ -299,7 +298,7 @@ namespace VELDATOR
             }
         }
 
-        public static bool basicFiterBBS
+        public static bool basicFilterBBS
         {
             get
             {
@@ -311,7 +310,7 @@ namespace VELDATOR
             }
         }
 
-        public static bool basicFtilerOthers
+        public static bool basicFilterOthers
         {
             get
             {

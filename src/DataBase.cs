@@ -61,7 +61,7 @@ namespace VELDATOR
         /// </summary>
         static Dictionary<String, int> CountryIDDic_Name = new Dictionary<String, int>();
         /// <summary>
-        /// In-memory copy of the email blacklist. blockemail_insert and bockemail_contains consult
+        /// In-memory copy of the email blacklist. blockemail_insert and blockemail_contains consult
         /// it, and blockemail_read seeds it only while it is empty.
         /// </summary>
         static HashSet<String> myHashBlockEmailName = new HashSet<string>();
@@ -985,7 +985,7 @@ namespace VELDATOR
         }
 
         //将公司屏蔽并插入如果没有的话
-        public static int webiste_BlockInsert(String tempWebsiteName)
+        public static int website_BlockInsert(String tempWebsiteName)
         {
             // Blacklists a homepage whether or not it is already stored. An existing, unblocked
             // site is blocked and its id returned. One that is already blocked returns 0. A
@@ -1117,7 +1117,7 @@ namespace VELDATOR
         }
 
         //清空
-        public static void adfiturl_clear()
+        public static void adfilturl_clear()
         {
 
             String sql = "delete from calriren_adfilturl";
@@ -2468,7 +2468,7 @@ namespace VELDATOR
         }
 
         //检查存在
-        public static Boolean bockemail_contains(String tempEmailName)
+        public static Boolean blockemail_contains(String tempEmailName)
         {
             // Checks only the in-memory set and never runs a query.
             return myHashBlockEmailName.Contains(tempEmailName);

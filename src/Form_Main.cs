@@ -377,7 +377,7 @@ namespace VELDATOR
             {
                 tempWords.AddRange(new string[] { "youtube", "youku", "tudou", "vimeo", "dailymotion", "iqiyi" });
             }
-            if (Config.basicFiterBBS)
+            if (Config.basicFilterBBS)
             {
                 tempWords.AddRange(new string[] { "facebook", "twitter", "linkedin", "pinterest", "instagram", "reddit", "weibo", "forum", "bbs." });
             }
@@ -385,7 +385,7 @@ namespace VELDATOR
             {
                 tempWords.AddRange(new string[] { "yahoo", "google", "bing.com", "baidu", "yandex", "ask.com", "sogou" });
             }
-            if (Config.basicFtilerOthers)
+            if (Config.basicFilterOthers)
             {
                 tempWords.AddRange(new string[] { "wikipedia", "wikimedia", "amazon", "ebay", "blogspot", "wordpress.com" });
             }
@@ -458,7 +458,7 @@ namespace VELDATOR
                     int tempEmailNumber = 0;
                     foreach (emailunit tempUnit in tempResult.emailunitlist)
                     {
-                        if (DataBase.bockemail_contains(tempUnit.name) == false)
+                        if (DataBase.blockemail_contains(tempUnit.name) == false)
                         {
                             calriren_email tempEmail = new calriren_email();
                             tempEmail.name = tempUnit.name;

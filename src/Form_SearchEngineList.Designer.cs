@@ -47,7 +47,7 @@ namespace VELDATOR
             this.重新下载引擎模板ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.新建引擎模板ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.刷新列表ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.checkBox_onlyShowEnalbed = new System.Windows.Forms.CheckBox();
+            this.checkBox_onlyShowEnabled = new System.Windows.Forms.CheckBox();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.linkLabel1 = new System.Windows.Forms.LinkLabel();
             this.linkLabel_ad = new System.Windows.Forms.LinkLabel();
@@ -293,16 +293,16 @@ namespace VELDATOR
             this.刷新列表ToolStripMenuItem.Text = "刷新列表";
             this.刷新列表ToolStripMenuItem.Click += new System.EventHandler(this.刷新列表ToolStripMenuItem_Click);
             // 
-            // checkBox_onlyShowEnalbed
+            // checkBox_onlyShowEnabled
             // 
-            this.checkBox_onlyShowEnalbed.AutoSize = true;
-            this.checkBox_onlyShowEnalbed.Location = new System.Drawing.Point(0, 451);
-            this.checkBox_onlyShowEnalbed.Name = "checkBox_onlyShowEnalbed";
-            this.checkBox_onlyShowEnalbed.Size = new System.Drawing.Size(108, 16);
-            this.checkBox_onlyShowEnalbed.TabIndex = 7;
-            this.checkBox_onlyShowEnalbed.Text = "只显示可用引擎";
-            this.checkBox_onlyShowEnalbed.UseVisualStyleBackColor = true;
-            this.checkBox_onlyShowEnalbed.CheckedChanged += new System.EventHandler(this.checkBox_onlyShowEnalbed_CheckedChanged);
+            this.checkBox_onlyShowEnabled.AutoSize = true;
+            this.checkBox_onlyShowEnabled.Location = new System.Drawing.Point(0, 451);
+            this.checkBox_onlyShowEnabled.Name = "checkBox_onlyShowEnabled";
+            this.checkBox_onlyShowEnabled.Size = new System.Drawing.Size(108, 16);
+            this.checkBox_onlyShowEnabled.TabIndex = 7;
+            this.checkBox_onlyShowEnabled.Text = "只显示可用引擎";
+            this.checkBox_onlyShowEnabled.UseVisualStyleBackColor = true;
+            this.checkBox_onlyShowEnabled.CheckedChanged += new System.EventHandler(this.checkBox_onlyShowEnabled_CheckedChanged);
             // 
             // imageList1
             // 
@@ -339,7 +339,7 @@ namespace VELDATOR
             this.ClientSize = new System.Drawing.Size(431, 492);
             this.Controls.Add(this.linkLabel_ad);
             this.Controls.Add(this.linkLabel1);
-            this.Controls.Add(this.checkBox_onlyShowEnalbed);
+            this.Controls.Add(this.checkBox_onlyShowEnabled);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.listView_engineList);
@@ -384,7 +384,7 @@ namespace VELDATOR
         private System.Windows.Forms.ToolStripMenuItem 批量禁用ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem 批量删除ToolStripMenuItem;
-        private System.Windows.Forms.CheckBox checkBox_onlyShowEnalbed;
+        private System.Windows.Forms.CheckBox checkBox_onlyShowEnabled;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
         private System.Windows.Forms.ToolStripMenuItem 关闭窗体ToolStripMenuItem;

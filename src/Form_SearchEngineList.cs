@@ -38,7 +38,7 @@ namespace VELDATOR
             listView_engineList.Columns.Add("备注");
             listView_engineList.Columns[1].Width = 200;
             loadEngineList();
-            checkBox_onlyShowEnalbed.Checked = Config.onlyShowEnabledEngine;
+            checkBox_onlyShowEnabled.Checked = Config.onlyShowEnabledEngine;
 
             // The upgrade link is hidden only when RightCode contains the marker string. The
             // custom-template handler below applies the same test to block free users.
@@ -386,11 +386,11 @@ namespace VELDATOR
             }
         }
 
-        private void checkBox_onlyShowEnalbed_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_onlyShowEnabled_CheckedChanged(object sender, EventArgs e)
         {
             // Only stores the setting. The rows are filtered the next time loadEngineList runs,
             // for example after a refresh.
-            Config.onlyShowEnabledEngine = checkBox_onlyShowEnalbed.Checked;
+            Config.onlyShowEnabledEngine = checkBox_onlyShowEnabled.Checked;
         }
 
         /// <summary>

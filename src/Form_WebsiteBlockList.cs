@@ -65,7 +65,7 @@ namespace VELDATOR
             {
                 // A positive result is taken as the new row's id; zero or less means nothing is
                 // added to the view.
-                int result = DataBase.webiste_BlockInsert(tempUrl);
+                int result = DataBase.website_BlockInsert(tempUrl);
                 if (result > 0)
                 {
                     ListViewItem tempLvi = new ListViewItem();

@@ -133,7 +133,7 @@ namespace VELDATOR
             // shows a prompt.
             if (this.listView_urlad.Items.Count > 0)
             {
-                DataBase.adfiturl_clear();
+                DataBase.adfilturl_clear();
                 listView_urlad.Items.Clear();
             }else
             {

@@ -21,11 +21,11 @@ namespace VELDATOR
         private void Form_basicWebFilter_Load(object sender, EventArgs e)
         {
             checkBox_B2B.Checked = Config.basicFilterB2B;
-            checkBox_BBS.Checked = Config.basicFiterBBS;
+            checkBox_BBS.Checked = Config.basicFilterBBS;
             checkBox_china.Checked = Config.basicFilterChina;
             checkBox_News.Checked = Config.basicFilterNews;
             checkBox_Org.Checked = Config.basicFilterOrg;
-            checkBox_Others.Checked = Config.basicFtilerOthers;
+            checkBox_Others.Checked = Config.basicFilterOthers;
 
             checkBox_SE.Checked = Config.basicFilterSE;
             checkBox_Video.Checked = Config.basicFilterVideo;
@@ -44,8 +44,8 @@ namespace VELDATOR
             Config.basicFilterOrg = checkBox_Org.Checked;
             Config.basicFilterSE = checkBox_SE.Checked;
             Config.basicFilterVideo = checkBox_Video.Checked;
-            Config.basicFiterBBS = checkBox_BBS.Checked;
-            Config.basicFtilerOthers = checkBox_Others.Checked;
+            Config.basicFilterBBS = checkBox_BBS.Checked;
+            Config.basicFilterOthers = checkBox_Others.Checked;
             this.Close();
         }
 

@@ -13,7 +13,7 @@ namespace VELDATOR
         /// <summary>
         /// Backing field for webnumber; starts at 0.
         /// </summary>
-        private int myWeNumber = 0;
+        private int myWebNumber = 0;
         /// <summary>
         /// Plain int with no meaning enforced here; values are whatever callers assign.
         /// </summary>
@@ -50,11 +50,11 @@ namespace VELDATOR
         {
             get
             {
-                return myWeNumber;
+                return myWebNumber;
             }
             set
             {
-                myWeNumber = value;
+                myWebNumber = value;
             }
         }
         public calriren_searchengine searchengine

@@ -47,7 +47,7 @@ namespace VELDATOR.Tests
                 Config.keyword = " Ball Valve ";
                 Config.engineFace = Config.autoShutdown = Config.onlyShowEnabledEngine = true;
                 Config.basicFilterChina = Config.basicFilterOrg = Config.basicFilterB2B = Config.basicFilterNews = false;
-                Config.basicFilterVideo = Config.basicFiterBBS = Config.basicFilterSE = Config.basicFtilerOthers = false;
+                Config.basicFilterVideo = Config.basicFilterBBS = Config.basicFilterSE = Config.basicFilterOthers = false;
                 Config.saveConfig();
                 typeof(Config).TypeInitializer.Invoke(null, null);
 
@@ -55,7 +55,7 @@ namespace VELDATOR.Tests
                     new object[] { Config.searchThread, Config.searchMode, Config.keyword, Config.engineFace, Config.autoShutdown, Config.onlyShowEnabledEngine });
                 Assert.Equal(new[] { false, false, false, false, false, false, false, false },
                     new[] { Config.basicFilterChina, Config.basicFilterOrg, Config.basicFilterB2B, Config.basicFilterNews,
-                        Config.basicFilterVideo, Config.basicFiterBBS, Config.basicFilterSE, Config.basicFtilerOthers });
+                        Config.basicFilterVideo, Config.basicFilterBBS, Config.basicFilterSE, Config.basicFilterOthers });
                 Assert.Equal(33, Config.searchMaxSubUrl);
             }
             finally

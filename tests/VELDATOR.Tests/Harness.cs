@@ -102,7 +102,7 @@ namespace VELDATOR.Tests
             Config.autoShutdown = false;
             Config.onlyShowEnabledEngine = false;
             Config.basicFilterB2B = Config.basicFilterChina = Config.basicFilterNews = Config.basicFilterOrg = true;
-            Config.basicFilterSE = Config.basicFilterVideo = Config.basicFiterBBS = Config.basicFtilerOthers = true;
+            Config.basicFilterSE = Config.basicFilterVideo = Config.basicFilterBBS = Config.basicFilterOthers = true;
         }
 
         /// <summary>The main window, shown as the program starts it (Form_Main_Load runs).</summary>

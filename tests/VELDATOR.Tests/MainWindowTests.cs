@@ -280,7 +280,7 @@ namespace VELDATOR.Tests
             }
             Assert.Equal("1:keep@mail-one.de", App.Results(k)["http://www.mail-one.de"]);
             Assert.DoesNotContain("blk@", App.Results(k)["http://www.mail-two.de"]);
-            Assert.True(DataBase.bockemail_contains("blk@mail-one.de"));
+            Assert.True(DataBase.blockemail_contains("blk@mail-one.de"));
             var blocked = new List<calriren_blockemail>();
             DataBase.blockemail_read(blocked);
             Assert.Contains("blk@mail-one.de", blocked.Select(b => b.name));

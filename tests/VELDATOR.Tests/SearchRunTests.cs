@@ -52,7 +52,7 @@ namespace VELDATOR.Tests
         {
             calriren_keyword k = App.AddKeyword(App.Kw("valve"));
             DataBase.adfilturl_delete("http://www.eastern-valve.com");
-            int site = DataBase.webiste_BlockInsert("http://www.nordic-fittings.se");
+            int site = DataBase.website_BlockInsert("http://www.nordic-fittings.se");
             int mail = DataBase.blockemail_insert("support@globalvalve.com", 0);
             try
             {
@@ -189,9 +189,9 @@ namespace VELDATOR.Tests
         [InlineData("http://www.alibaba.com", "basicFilterB2B", true)]
         [InlineData("http://edition.cnn.com", "basicFilterNews", true)]
         [InlineData("http://www.youtube.com", "basicFilterVideo", true)]
-        [InlineData("http://www.facebook.com", "basicFiterBBS", true)]
+        [InlineData("http://www.facebook.com", "basicFilterBBS", true)]
         [InlineData("http://www.google.de", "basicFilterSE", true)]
-        [InlineData("http://www.amazon.de", "basicFtilerOthers", true)]
+        [InlineData("http://www.amazon.de", "basicFilterOthers", true)]
         public void Basic_filter_drops_each_ticked_category(string url, string untick, bool kept)
         {
             App.ResetConfig();

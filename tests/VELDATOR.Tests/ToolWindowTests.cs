@@ -81,12 +81,12 @@ namespace VELDATOR.Tests
                 // An address taken out by 批量移除 is no longer blocked and can be added again.
                 Row(f, "listView_Email", "two@blk-mail.de").Checked = true;
                 UI.Call(f, "批量移除ToolStripMenuItem1_Click");
-                Assert.False(DataBase.bockemail_contains("two@blk-mail.de"));
+                Assert.False(DataBase.blockemail_contains("two@blk-mail.de"));
                 App.Get<TextBox>(f, "textBox_Email").Text = "two@blk-mail.de";
                 UI.Call(f, "button_insertEmail_Click");
                 Assert.Contains("two@blk-mail.de", MainWindowTests.Rows(f, "listView_Email", 1));
             }
-            Assert.True(DataBase.bockemail_contains("one@blk-mail.de"));
+            Assert.True(DataBase.blockemail_contains("one@blk-mail.de"));
         }
 
         [Fact]
@@ -142,10 +142,10 @@ namespace VELDATOR.Tests
                     UI.Call(f, "批量禁用ToolStripMenuItem_Click");
                     Assert.Equal(new[] { 0, 0, 1 }, new[] { Enabled("ListOne"), Enabled("ListTwo"), Enabled("AlphaSearch") });
 
-                    App.Get<CheckBox>(f, "checkBox_onlyShowEnalbed").Checked = true;
+                    App.Get<CheckBox>(f, "checkBox_onlyShowEnabled").Checked = true;
                     UI.Call(f, "刷新列表ToolStripMenuItem_Click");
                     Assert.Equal(new[] { "AlphaSearch", "BetaFind" }, MainWindowTests.Rows(f, lv, 1).OrderBy(x => x));
-                    App.Get<CheckBox>(f, "checkBox_onlyShowEnalbed").Checked = false;
+                    App.Get<CheckBox>(f, "checkBox_onlyShowEnabled").Checked = false;
                     UI.Call(f, "刷新列表ToolStripMenuItem_Click");
 
                     string[] all = MainWindowTests.Rows(f, lv, 1);
@@ -199,7 +199,7 @@ namespace VELDATOR.Tests
                         Assert.True(f.IsDisposed);
                         bool ok = button == "button_ok_Click";
                         Assert.Equal(new[] { !ok, !ok, true, true, true, true, true, true }, new[] { Config.basicFilterChina, Config.basicFilterVideo,
-                            Config.basicFilterB2B, Config.basicFilterNews, Config.basicFilterOrg, Config.basicFilterSE, Config.basicFiterBBS, Config.basicFtilerOthers });
+                            Config.basicFilterB2B, Config.basicFilterNews, Config.basicFilterOrg, Config.basicFilterSE, Config.basicFilterBBS, Config.basicFilterOthers });
                     }
             }
             finally
