@@ -94,9 +94,9 @@ namespace VELDATOR
         {
             if (listView_website.SelectedItems.Count > 0)
             {
-                var tempId = listView_website.SelectedItems[0];
+                var tempLvi = listView_website.SelectedItems[0];
                 // Only the first selected row is used, and its URL is read from the second column.
-                StaticTools.openWebsite(tempId.SubItems[1].Text);
+                StaticTools.openWebsite(tempLvi.SubItems[1].Text);
             }
         }
 
@@ -104,12 +104,12 @@ namespace VELDATOR
         {
             if (listView_website.SelectedItems.Count > 0)
             {
-                var tempId = listView_website.SelectedItems[0];
-                if (MessageBox.Show("您确定要将网址" + tempId.SubItems[1].Text + "从黑名单中移除么?", "摩雅软件提醒您", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                var tempLvi = listView_website.SelectedItems[0];
+                if (MessageBox.Show("您确定要将网址" + tempLvi.SubItems[1].Text + "从黑名单中移除么?", "摩雅软件提醒您", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // Name holds the id as a string, so it is parsed back to an int for DataBase.
-                    DataBase.website_BlockRemove(int.Parse(tempId.Name));
-                    listView_website.Items.Remove(tempId);
+                    DataBase.website_BlockRemove(int.Parse(tempLvi.Name));
+                    listView_website.Items.Remove(tempLvi);
                     loadWebsiteList();
                 }
             }
