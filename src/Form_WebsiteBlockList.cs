@@ -263,7 +263,7 @@ namespace VELDATOR
             tempStr = tempStr.Replace("\r\n", "`");
             string[] tempArray = tempStr.Split('`');
 
-            int tempSucessCount = 0;
+            int tempSuccessCount = 0;
 
             int tempTotal = tempArray.Length;
             for (int i = 0; i < tempTotal; i++)
@@ -273,14 +273,14 @@ namespace VELDATOR
                 // Each line goes through the same checks as a manual add, so the backup header,
                 // which has no dot, is rejected and not counted.
                 int tempResult = insertBlockWebsite(tempArray[i]);
-                tempSucessCount = tempSucessCount + tempResult;
+                tempSuccessCount = tempSuccessCount + tempResult;
                 // Lets the window repaint and show the progress title between inserts.
                 Application.DoEvents();
             }
             导入阻止列表ToolStripMenuItem.Enabled = true;
             // Restores the title captured in Form_WebsiteBlockList_Load.
             this.Text = myFormName;
-            MessageBox.Show("成功导入记录" + tempSucessCount + "条");
+            MessageBox.Show("成功导入记录" + tempSuccessCount + "条");
         }
 
         private void 关闭窗体ToolStripMenuItem_Click(object sender, EventArgs e)
