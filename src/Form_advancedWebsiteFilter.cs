@@ -95,9 +95,9 @@ namespace VELDATOR
         private void 下载缓存表ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.listView_urlad.Items.Clear();
-            List<calriren_adfilturl> temp = new List<calriren_adfilturl>();
-            DataBase.adfilturl_read(temp);
-            foreach(calriren_adfilturl tempAd in temp)
+            List<calriren_adfilturl> tempAdList = new List<calriren_adfilturl>();
+            DataBase.adfilturl_read(tempAdList);
+            foreach(calriren_adfilturl tempAd in tempAdList)
             {
                 showAdToListView(tempAd);
                 // DoEvents lets the window repaint and take input between rows while a long table
