@@ -273,7 +273,6 @@ namespace VELDATOR
                     // collection. Walking backward keeps the indices of the rows still to be
                     // visited valid. With 3 checked rows, it reads indices 2, 1 and 0.
                     ListViewItem tempItem = listView_engineList.CheckedItems[tempCount - i - 1];
-                    string tempName = tempItem.SubItems[1].Text;
                     int tempId = int.Parse(tempItem.Name);
 
                     DataBase.searchEngine_delete(tempId);
