@@ -629,25 +629,25 @@ namespace VELDATOR
             SQLiteDataReader dr = cmd.ExecuteReader();
             while (dr.Read())
             {
-                calriren_website tempWebiste = new calriren_website();
-                tempWebiste.id = dr.GetInt32(0);
-                tempWebiste.title = dr.GetString(1);
-                if (tempWebiste.title.Length>0)
+                calriren_website tempWebsite = new calriren_website();
+                tempWebsite.id = dr.GetInt32(0);
+                tempWebsite.title = dr.GetString(1);
+                if (tempWebsite.title.Length>0)
                 {
-                    tempWebiste.title = StaticTools.convBase64ToString(tempWebiste.title);
+                    tempWebsite.title = StaticTools.convBase64ToString(tempWebsite.title);
                 }
-                tempWebiste.desc1 = dr.GetString(2);
-                if (tempWebiste.desc1.Length>0)
+                tempWebsite.desc1 = dr.GetString(2);
+                if (tempWebsite.desc1.Length>0)
                 {
-                    tempWebiste.desc1 = StaticTools.convBase64ToString( tempWebiste.desc1);
+                    tempWebsite.desc1 = StaticTools.convBase64ToString( tempWebsite.desc1);
                 }
-                tempWebiste.homepage = dr.GetString(3);
-                tempWebiste.emailnumber = dr.GetInt32(4);
-                tempWebiste.urlnumber = dr.GetInt32(5);
-                tempWebiste.country.id = dr.GetInt32(6);
-                tempWebiste.ip = dr.GetString(7);
-                tempWebiste.logtime = dr.GetDateTime(8);
-                tempWebsiteList.Add(tempWebiste);
+                tempWebsite.homepage = dr.GetString(3);
+                tempWebsite.emailnumber = dr.GetInt32(4);
+                tempWebsite.urlnumber = dr.GetInt32(5);
+                tempWebsite.country.id = dr.GetInt32(6);
+                tempWebsite.ip = dr.GetString(7);
+                tempWebsite.logtime = dr.GetDateTime(8);
+                tempWebsiteList.Add(tempWebsite);
             }
             dr.Close();
             return tempWebsiteList.Count;
@@ -1034,10 +1034,10 @@ namespace VELDATOR
             SQLiteDataReader dr = cmd.ExecuteReader();
             while (dr.Read())
             {
-                calriren_website tempWebiste = new calriren_website();
-                tempWebiste.id = dr.GetInt32(0);
-                tempWebiste.homepage = dr.GetString(1);
-                tempWebsiteList.Add(tempWebiste);
+                calriren_website tempWebsite = new calriren_website();
+                tempWebsite.id = dr.GetInt32(0);
+                tempWebsite.homepage = dr.GetString(1);
+                tempWebsiteList.Add(tempWebsite);
             }
             dr.Close();
         }
@@ -1202,10 +1202,10 @@ namespace VELDATOR
         }
 
         // 将email读入到list里，根据 公司
-        public static int email_Read(List<calriren_email> tempEmailList, calriren_website tempWebiste)
+        public static int email_Read(List<calriren_email> tempEmailList, calriren_website tempWebsite)
         {
             // Reads the emails of one site; website is not filled in on the returned objects.
-            String sql = "select id,name,url,logtime from calriren_email where website =" + tempWebiste.id;
+            String sql = "select id,name,url,logtime from calriren_email where website =" + tempWebsite.id;
             cmd.CommandText = sql;
             SQLiteDataReader dr = cmd.ExecuteReader();
             while (dr.Read())
