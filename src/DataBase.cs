@@ -76,7 +76,7 @@ namespace VELDATOR
         /// Nothing here invalidates it on insert, delete or block; only website_ClearCountCache
         /// empties it, so callers must call that after changes or the totals stay stale.
         /// </summary>
-        static Dictionary<String, int> WebsiteTotalAcountDic = new Dictionary<String, int>();
+        static Dictionary<String, int> WebsiteTotalCountDic = new Dictionary<String, int>();
         /// <summary>
         /// The order matters. The connection opens first, then the tables are ensured, the
         /// migration runs, and finally the caches load. calriren_country and calriren_ip are only read, never
@@ -743,9 +743,9 @@ namespace VELDATOR
                 {
                     myLimit = "";
                 }
-                if (WebsiteTotalAcountDic.ContainsKey(myCountKey))
+                if (WebsiteTotalCountDic.ContainsKey(myCountKey))
                 {
-                    totalCount = WebsiteTotalAcountDic[myCountKey];
+                    totalCount = WebsiteTotalCountDic[myCountKey];
                 }
                 else
                 {
@@ -765,7 +765,7 @@ namespace VELDATOR
                   
                     Console.WriteLine("获得最大数量"+totalCount);
 
-                    WebsiteTotalAcountDic.Add(myCountKey, totalCount);
+                    WebsiteTotalCountDic.Add(myCountKey, totalCount);
                
                 }
                 
@@ -831,7 +831,7 @@ namespace VELDATOR
 
         public static void website_ClearCountCache()
         {
-            WebsiteTotalAcountDic.Clear();
+            WebsiteTotalCountDic.Clear();
         }
 
         // 插入新公司
