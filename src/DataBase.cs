@@ -1751,13 +1751,13 @@ namespace VELDATOR
         {
             calriren_country tempCountry = new calriren_country();
 
-            String tempStr = StaticTools.getTopDomain(tempWebsite.homepage);
-            tempStr = tempStr.Replace("http://", "");
-            tempStr = tempStr.Replace("https://", "");
-            String[] tempArray2 = tempStr.Split('.');
-            if (tempArray2.Length > 1)
+            String tempHost = StaticTools.getTopDomain(tempWebsite.homepage);
+            tempHost = tempHost.Replace("http://", "");
+            tempHost = tempHost.Replace("https://", "");
+            String[] tempHostParts = tempHost.Split('.');
+            if (tempHostParts.Length > 1)
             {
-                String tempDomain = tempArray2[tempArray2.Length - 1];
+                String tempDomain = tempHostParts[tempHostParts.Length - 1];
 
                 if (tempDomain.Length  == 2)
                 {
