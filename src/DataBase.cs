@@ -1786,12 +1786,12 @@ namespace VELDATOR
             // scans 600 down to 450. If entry 0 is already higher, or no checked entry is, the
             // walk starts from the last entry. An empty list returns an empty country.
             calriren_country tempCountry = new calriren_country();
-            int tempI = IpToInt(tempIp);
+            int tempIpNumber = IpToInt(tempIp);
             int tempCount = myIPList.Count;
             int tempMiddleIndex = 0;
             for (int i = 0; i < tempCount; i = i + 200)
             {
-                if (myIPList[i].startNumber > tempI)
+                if (myIPList[i].startNumber > tempIpNumber)
                 {
                     tempMiddleIndex = i;
                     break;
@@ -1804,7 +1804,7 @@ namespace VELDATOR
             }
             for (int i = tempMiddleIndex; i >= 0; i--)
             {
-                if (myIPList[i].startNumber <= tempI && myIPList[i].endNumber >= tempI)
+                if (myIPList[i].startNumber <= tempIpNumber && myIPList[i].endNumber >= tempIpNumber)
                 {
                     int tempCountryIndex = myIPList[i].countryIndex;
                     tempCountry = country_readByID(tempCountryIndex);
