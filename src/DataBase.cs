@@ -2347,16 +2347,16 @@ namespace VELDATOR
             // Turns the CRLF lines into backtick-separated text, splits it, skips empty entries
             // and adds the rest to the set.
             String tempFilename = "emailexpert.websitelist\\task_" + tempSearchTaskID + ".urllist.txt";
-            String ss = StaticTools.readFile(tempFilename).Replace("\r\n", "`");
+            String tempText = StaticTools.readFile(tempFilename).Replace("\r\n", "`");
 
-            String[] tempArray = ss.Split('`');
-            foreach (String tempStr in tempArray)
+            String[] tempArray = tempText.Split('`');
+            foreach (String tempUrl in tempArray)
             {
-                if (tempStr.Length  >0 )
+                if (tempUrl.Length  >0 )
                 {
-                    if (!tempHashUrl.Contains(tempStr))
+                    if (!tempHashUrl.Contains(tempUrl))
                     {
-                        tempHashUrl.Add(tempStr);
+                        tempHashUrl.Add(tempUrl);
                     }
                 }
             }
