@@ -2219,7 +2219,7 @@ namespace VELDATOR
             // keyword's tasks. The task ids are read before the DELETE runs, because their files
             // are named after them. Errors are shown in a message box and not rethrown.
             String sql = "";
-            String sql2 = "";
+            String sqlTaskIDs = "";
             SQLiteDataReader dr = null;
 
             try
@@ -2232,7 +2232,7 @@ namespace VELDATOR
                 if (tempKeyWordID == 0)
                 {
                     sql = "delete from calriren_searchtask";
-                    sql2 = "select id from calriren_searchtask";
+                    sqlTaskIDs = "select id from calriren_searchtask";
 
                     if (System.IO.Directory.Exists("emailexpert.websitelist"))
                     {
@@ -2243,7 +2243,7 @@ namespace VELDATOR
                 else
                 {
                     sql = "delete from calriren_searchtask where keyword=" + tempKeyWordID;
-                    sql2 = "select id from calriren_searchtask where keyword=" + tempKeyWordID;
+                    sqlTaskIDs = "select id from calriren_searchtask where keyword=" + tempKeyWordID;
                 }
 
 
@@ -2254,7 +2254,7 @@ namespace VELDATOR
                 }
 
                 // This still runs after a full wipe, but then it finds no files left to delete.
-                cmd.CommandText = sql2;
+                cmd.CommandText = sqlTaskIDs;
                 dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
