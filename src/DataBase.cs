@@ -1267,7 +1267,6 @@ namespace VELDATOR
             SQLiteDataReader dr = cmd.ExecuteReader();
             while (dr.Read())
             {
-                String tempEmailName = dr.GetString(0);
                 int tempWebsiteID = dr.GetInt32(1);
                 if (tempResultDic.ContainsKey(tempWebsiteID))
                 {
