@@ -918,8 +918,7 @@ namespace VELDATOR
                 tempWebsite.desc1 = tempWebsite.desc1.Substring(0, 100);
             }
 
-            calriren_country tempCountry = country_read(tempWebsite);
-            tempWebsite.country = tempCountry;
+            tempWebsite.country = country_read(tempWebsite);
 
             String sql = "update calriren_website set title='" + StaticTools.convStringToBase64(tempWebsite.title) + "',desc1='" + StaticTools.convStringToBase64(tempWebsite.desc1) + "',ip=@ip,country=" + tempWebsite.country.id + ",emailnumber=emailnumber+" + tempWebsite.emailnumber + ",urlnumber=" + tempWebsite.urlnumber + ",logtime = datetime('now', 'localtime') where id=" + tempWebsite.id;
             Console.WriteLine("修改公司信息:" + sql);
@@ -1844,8 +1843,7 @@ namespace VELDATOR
             {
                 return CountryDic[CountryIDDic_Name[tempCountryName]];
             }
-            calriren_country tempCountry = new calriren_country();
-            return tempCountry;
+            return new calriren_country();
         }
 
 
