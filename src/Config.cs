@@ -82,7 +82,7 @@ namespace VELDATOR
             }
             else
             {
-                searchThread = 0x20;
+                searchThread = 32;
             }
             str3 = StaticTools.midEx(s, "<searchmaxsuburl>", "</searchmaxsuburl>");
             if (StaticTools.isNumber(str3))
@@ -385,9 +385,9 @@ namespace VELDATOR
                 {
                     mySearchMaxSubUrl = 1;
                 }
-                if (mySearchMaxSubUrl > 0x3e8)
+                if (mySearchMaxSubUrl > 1000)
                 {
-                    mySearchMaxSubUrl = 0x3e8;
+                    mySearchMaxSubUrl = 1000;
                 }
             }
         }
@@ -435,15 +435,14 @@ namespace VELDATOR
             set
             {
                 mySearchThread = value;
-                // Clamps the value to 1..128 (0x80). Setting 200 stores 128, and setting 0 stores
-                // 1.
+                // Clamps the value to 1..128. Setting 200 stores 128, and setting 0 stores 1.
                 if (mySearchThread <= 0)
                 {
                     mySearchThread = 1;
                 }
-                if (mySearchThread > 0x80)
+                if (mySearchThread > 128)
                 {
-                    mySearchThread = 0x80;
+                    mySearchThread = 128;
                 }
             }
         }
