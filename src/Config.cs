@@ -63,7 +63,7 @@ namespace VELDATOR
             {
                 Directory.CreateDirectory("tempEngineTemplet");
             }
-            string str = StaticTools.readFile("temp_moaexpert.config.txt");
+            string str = StaticTools.readFile(myFileName);
             string s = "";
             // If the file holds 20 characters or fewer, decoding is skipped and s stays empty, so
             // no tags are found and every setting below takes its default.
@@ -478,7 +478,7 @@ namespace VELDATOR
             builder.Append("<basicfilterothers>" + myBasicFilterOthers + "</basicfilterothers>");
             builder.Append("<searchmode>" + mySearchMode + "</searchmode>");
             string content = StaticTools.convStringToBase64(builder.ToString());
-            StaticTools.writeFile(content, "temp_moaexpert.config.txt");
+            StaticTools.writeFile(content, myFileName);
         }
 
         /// <summary>
