@@ -63,65 +63,65 @@ namespace VELDATOR
             {
                 Directory.CreateDirectory("tempEngineTemplet");
             }
-            string str = StaticTools.readFile(myFileName);
-            string s = "";
-            // If the file holds 20 characters or fewer, decoding is skipped and s stays empty, so
-            // no tags are found and every setting below takes its default.
-            if (str.Length > 20)
+            string encodedText = StaticTools.readFile(myFileName);
+            string configText = "";
+            // If the file holds 20 characters or fewer, decoding is skipped and configText stays
+            // empty, so no tags are found and every setting below takes its default.
+            if (encodedText.Length > 20)
             {
                 // Lowercasing here is also what lets the "True" and "False" text written by
                 // saveConfig match the "true" and "false" comparisons below.
-                s = StaticTools.convBase64ToString(str).ToLower();
+                configText = StaticTools.convBase64ToString(encodedText).ToLower();
             }
-            string str3 = StaticTools.midEx(s, "<searchthread>", "</searchthread>");
-            if (StaticTools.isNumber(str3))
+            string tagValue = StaticTools.midEx(configText, "<searchthread>", "</searchthread>");
+            if (StaticTools.isNumber(tagValue))
             {
                 // Assigned through the property, so the value is clamped to 1..128. A missing or
                 // non-numeric entry gives 32.
-                searchThread = int.Parse(str3);
+                searchThread = int.Parse(tagValue);
             }
             else
             {
                 searchThread = 32;
             }
-            str3 = StaticTools.midEx(s, "<searchmaxsuburl>", "</searchmaxsuburl>");
-            if (StaticTools.isNumber(str3))
+            tagValue = StaticTools.midEx(configText, "<searchmaxsuburl>", "</searchmaxsuburl>");
+            if (StaticTools.isNumber(tagValue))
             {
                 // The property clamps this to 1..1000. The default is 100.
-                searchMaxSubUrl = int.Parse(str3);
+                searchMaxSubUrl = int.Parse(tagValue);
             }
             else
             {
                 searchMaxSubUrl = 100;
             }
-            str3 = StaticTools.midEx(s, "<searchmode>", "</searchmode>");
-            if (StaticTools.isNumber(str3))
+            tagValue = StaticTools.midEx(configText, "<searchmode>", "</searchmode>");
+            if (StaticTools.isNumber(tagValue))
             {
                 // Written to the field directly, so a stored mode is not range-checked. The
                 // default is 0.
-                mySearchMode = int.Parse(str3);
+                mySearchMode = int.Parse(tagValue);
             }
             else
             {
                 mySearchMode = 0;
             }
-            str3 = StaticTools.midEx(s, "<keyword>", "</keyword>");
+            tagValue = StaticTools.midEx(configText, "<keyword>", "</keyword>");
             // Trimmed, so leading or trailing spaces in a saved keyword are dropped on reload.
-            keyword = str3.Trim();
-            str3 = StaticTools.midEx(s, "<searchtaskthread>", "</searchtaskthread>");
-            if (StaticTools.isNumber(str3))
+            keyword = tagValue.Trim();
+            tagValue = StaticTools.midEx(configText, "<searchtaskthread>", "</searchtaskthread>");
+            if (StaticTools.isNumber(tagValue))
             {
                 // The setter clamps this to 1..8, with a default of 3.
-                searchTaskThread = int.Parse(str3);
+                searchTaskThread = int.Parse(tagValue);
             }
             else
             {
                 searchTaskThread = 3;
             }
-            str3 = StaticTools.midEx(s, "<autoshutdown>", "</autoshutdown>");
+            tagValue = StaticTools.midEx(configText, "<autoshutdown>", "</autoshutdown>");
             // Auto-shutdown, engineFace and onlyShowEnabledEngine are on only when the stored text
             // is exactly "true". Anything else, including a missing tag, turns them off.
-            if (str3.Equals("true"))
+            if (tagValue.Equals("true"))
             {
                 autoShutdown = true;
             }
@@ -129,8 +129,8 @@ namespace VELDATOR
             {
                 autoShutdown = false;
             }
-            str3 = StaticTools.midEx(s, "<engineface>", "</engineface>");
-            if (str3.Equals("true"))
+            tagValue = StaticTools.midEx(configText, "<engineface>", "</engineface>");
+            if (tagValue.Equals("true"))
             {
                 engineFace = true;
             }
@@ -138,8 +138,8 @@ namespace VELDATOR
             {
                 engineFace = false;
             }
-            str3 = StaticTools.midEx(s, "<onlyshowenabledengine>", "</onlyshowenabledengine>");
-            if (str3.Equals("true"))
+            tagValue = StaticTools.midEx(configText, "<onlyshowenabledengine>", "</onlyshowenabledengine>");
+            if (tagValue.Equals("true"))
             {
                 myOnlyShowEnabledEngine = true;
             }
@@ -147,10 +147,10 @@ namespace VELDATOR
             {
                 myOnlyShowEnabledEngine = false;
             }
-            str3 = StaticTools.midEx(s, "<basicfilterchina>", "</basicfilterchina>");
+            tagValue = StaticTools.midEx(configText, "<basicfilterchina>", "</basicfilterchina>");
             // The site-type filters work the other way round: each stays on unless the stored text
             // is exactly "false", so a file without that tag enables the filter.
-            if (str3.Equals("false"))
+            if (tagValue.Equals("false"))
             {
                 myBasicFilterChina = false;
             }
@@ -158,8 +158,8 @@ namespace VELDATOR
             {
                 myBasicFilterChina = true;
             }
-            str3 = StaticTools.midEx(s, "<basicfilterorg>", "</basicfilterorg>");
-            if (str3.Equals("false"))
+            tagValue = StaticTools.midEx(configText, "<basicfilterorg>", "</basicfilterorg>");
+            if (tagValue.Equals("false"))
             {
                 myBasicFilterOrg = false;
             }
@@ -167,8 +167,8 @@ namespace VELDATOR
             {
                 myBasicFilterOrg = true;
             }
-            str3 = StaticTools.midEx(s, "<basicfilterb2b>", "</basicfilterb2b>");
-            if (str3.Equals("false"))
+            tagValue = StaticTools.midEx(configText, "<basicfilterb2b>", "</basicfilterb2b>");
+            if (tagValue.Equals("false"))
             {
                 myBasicFilterB2B = false;
             }
@@ -176,8 +176,8 @@ namespace VELDATOR
             {
                 myBasicFilterB2B = true;
             }
-            str3 = StaticTools.midEx(s, "<basicfilternews>", "</basicfilternews>");
-            if (str3.Equals("false"))
+            tagValue = StaticTools.midEx(configText, "<basicfilternews>", "</basicfilternews>");
+            if (tagValue.Equals("false"))
             {
                 myBasicFilterNews = false;
             }
@@ -185,8 +185,8 @@ namespace VELDATOR
             {
                 myBasicFilterNews = true;
             }
-            str3 = StaticTools.midEx(s, "<basicfiltervideo>", "</basicfiltervideo>");
-            if (str3.Equals("false"))
+            tagValue = StaticTools.midEx(configText, "<basicfiltervideo>", "</basicfiltervideo>");
+            if (tagValue.Equals("false"))
             {
                 myBasicFilterVideo = false;
             }
@@ -194,8 +194,8 @@ namespace VELDATOR
             {
                 myBasicFilterVideo = true;
             }
-            str3 = StaticTools.midEx(s, "<basicfilterbbs>", "</basicfilterbbs>");
-            if (str3.Equals("false"))
+            tagValue = StaticTools.midEx(configText, "<basicfilterbbs>", "</basicfilterbbs>");
+            if (tagValue.Equals("false"))
             {
                 myBasicFilterBBS = false;
             }
@@ -203,8 +203,8 @@ namespace VELDATOR
             {
                 myBasicFilterBBS = true;
             }
-            str3 = StaticTools.midEx(s, "<basicfilterse>", "</basicfilterse>");
-            if (str3.Equals("false"))
+            tagValue = StaticTools.midEx(configText, "<basicfilterse>", "</basicfilterse>");
+            if (tagValue.Equals("false"))
             {
                 myBasicFilterSE = false;
             }
@@ -212,8 +212,8 @@ namespace VELDATOR
             {
                 myBasicFilterSE = true;
             }
-            str3 = StaticTools.midEx(s, "<basicfilterothers>", "</basicfilterothers>");
-            if (str3.Equals("false"))
+            tagValue = StaticTools.midEx(configText, "<basicfilterothers>", "</basicfilterothers>");
+            if (tagValue.Equals("false"))
             {
                 myBasicFilterOthers = false;
             }
@@ -463,10 +463,10 @@ namespace VELDATOR
             builder.Append("<searchtaskthread>" + mySearchTaskThread + "</searchtaskthread>");
             // Booleans concatenate as "True" or "False". Only these two are lowered here; the
             // other values rely on the loader lowering the whole text.
-            string str = "<autoshutdown>" + myAutoShutDown + "</autoshutdown>";
-            builder.Append(str.ToLower());
-            str = "<engineface>" + myEngineFace + "</engineface>";
-            builder.Append(str.ToLower());
+            string taggedValue = "<autoshutdown>" + myAutoShutDown + "</autoshutdown>";
+            builder.Append(taggedValue.ToLower());
+            taggedValue = "<engineface>" + myEngineFace + "</engineface>";
+            builder.Append(taggedValue.ToLower());
             builder.Append("<onlyshowenabledengine>" + myOnlyShowEnabledEngine + "</onlyshowenabledengine>");
             builder.Append("<basicfilterchina>" + myBasicFilterChina + "</basicfilterchina>");
             builder.Append("<basicfilterorg>" + myBasicFilterOrg + "</basicfilterorg>");
@@ -502,13 +502,13 @@ namespace VELDATOR
                 string executablePath = Application.ExecutablePath;
                 if (File.Exists(@"c:\windows\moasoft\moaexpert.txt"))
                 {
-                    string str2 = StaticTools.readFile(@"c:\windows\moasoft\moaexpert.txt");
+                    string storedPath = StaticTools.readFile(@"c:\windows\moasoft\moaexpert.txt");
                     // The comparison is exact and case-sensitive, so the same path in different
                     // letter case counts as a change and is rewritten.
-                    if (!str2.Equals(executablePath))
+                    if (!storedPath.Equals(executablePath))
                     {
                         StaticTools.writeFile(executablePath, @"c:\windows\moasoft\moaexpert.txt");
-                        StaticTools.writeDebugLog("原址:" + str2 + "新址:" + executablePath, "重置注册地址");
+                        StaticTools.writeDebugLog("原址:" + storedPath + "新址:" + executablePath, "重置注册地址");
                     }
                 }
                 else
