@@ -102,13 +102,13 @@ namespace VELDATOR
                 tempIndex += tempA.Length;
                 if (tempIndex < tempText.Length)
                 {
-                    int tempIndex2 = tempText.IndexOf(tempB, tempIndex);
+                    int tempEndIndex = tempText.IndexOf(tempB, tempIndex);
                     // A not-found -1 is always below tempIndex, and an equal index means an empty
                     // span. Both therefore return "", as do a missing tempA and a tempA that ends
                     // the text.
-                    if (tempIndex2 > tempIndex)
+                    if (tempEndIndex > tempIndex)
                     {
-                        tempText = tempText.Substring(tempIndex, tempIndex2 - tempIndex);
+                        tempText = tempText.Substring(tempIndex, tempEndIndex - tempIndex);
                     }
                     else
                     {
@@ -346,17 +346,17 @@ namespace VELDATOR
         /// <summary>
         /// 替换工具
         /// </summary>
-        static public String replaceEx(String oldstrtxt, String strtxt1, String strtxt2)
+        static public String replaceEx(String tempText, String tempOldValue, String tempNewValue)
         {
 
             // A null search string returns "" instead of the original text. An empty search string
             // makes string.Replace throw.
-            if (strtxt1 == null)
+            if (tempOldValue == null)
                 return "";
-            oldstrtxt = oldstrtxt.Replace(strtxt1, strtxt2);
+            tempText = tempText.Replace(tempOldValue, tempNewValue);
 
 
-            return oldstrtxt;
+            return tempText;
         }
 
 
@@ -557,10 +557,10 @@ namespace VELDATOR
             Regex urlRx = new Regex(@"[a-zA-z]+://[^\s]*");
 
 
-            Match test1 = urlRx.Match(tempText);
+            Match tempMatch = urlRx.Match(tempText);
 
-            if (test1.Success)
-                return test1.ToString();
+            if (tempMatch.Success)
+                return tempMatch.ToString();
 
             return "";
         }
@@ -725,11 +725,11 @@ namespace VELDATOR
             String tempPath = System.Windows.Forms.Application.ExecutablePath;
 
             //获取启动File
-            int pos2 = tempPath.LastIndexOfAny(new char[] { '\\', '/' });
-            // Example: the executable C:\Apps\Tool.exe puts pos2 at the last backslash and gives
-            // tempFile "Tool". That name is used for the marker file, the .lnk file and the
-            // description.
-            String tempFile = tempPath.Substring(pos2 + 1, tempPath.Length - pos2 - 1);
+            int tempSlashIndex = tempPath.LastIndexOfAny(new char[] { '\\', '/' });
+            // Example: the executable C:\Apps\Tool.exe puts tempSlashIndex at the last backslash
+            // and gives tempFile "Tool". That name is used for the marker file, the .lnk file and
+            // the description.
+            String tempFile = tempPath.Substring(tempSlashIndex + 1, tempPath.Length - tempSlashIndex - 1);
 
             tempFile = tempFile.Replace(".exe", "");
             tempFile = tempFile.Replace(".EXE", "");
