@@ -28,15 +28,15 @@ namespace VELDATOR
             string path = StaticTools.getDir("emailexpert");
             if (path.Length > 1)
             {
-                string tempPath1 = path + "\\tempReceiverFiles";
-                string tempPath2 = path + "\\tempReceiverlabels";
+                string tempReceiverFilesDir = path + "\\tempReceiverFiles";
+                string tempReceiverLabelsDir = path + "\\tempReceiverlabels";
                 // The file time of the current moment names both files, so the list and its label
                 // share one stem. If either name already exists, the call gives up rather than
                 // overwrite.
                 string tempFileName = DateTime.Now.ToFileTime().ToString();
-                string tempReceiverFileName = tempPath1 + "\\" + tempFileName + ".txt";
+                string tempReceiverFileName = tempReceiverFilesDir + "\\" + tempFileName + ".txt";
                 //标签文件
-                string tempReceiverFileLabel = tempPath2 + "\\" + tempFileName + ".label";
+                string tempReceiverFileLabel = tempReceiverLabelsDir + "\\" + tempFileName + ".label";
                 if (File.Exists(tempReceiverFileLabel) || File.Exists(tempReceiverFileName))
                 {
                     return 0;
