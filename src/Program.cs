@@ -20,7 +20,7 @@ namespace VELDATOR
         /// Show command passed to ShowWindowAsync; it displays the window in its normal size and
         /// position, restoring it if it is minimised.
         /// </summary>
-        private const int WS_SHOWNORMAL = 1;
+        private const int SW_SHOWNORMAL = 1;
 
         [DllImport("User32.dll")]
 
@@ -95,7 +95,7 @@ namespace VELDATOR
 
             // ShowWindowAsync posts the show request without waiting for the other process to
             // handle it, and SetForegroundWindow then activates that window.
-            ShowWindowAsync(instance.MainWindowHandle, WS_SHOWNORMAL);
+            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNORMAL);
 
             //调用api函数，把窗口显示到最前端
 
