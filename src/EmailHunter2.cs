@@ -133,22 +133,22 @@ namespace VELDATOR
             List<string> tempSubUrlList = new List<string>();//邮件搜索列，存储所有待搜索的URL
             tempSubUrlList.Add(tempWebsite.homepage);
 
-            int che = 0;
+            int tempCount = 0;
             // When mySearchStop is true, the loop ends before fetching anything and the site gets
             // urlnumber 0.
-            while (che < tempSubUrlList.Count && che < vMaxSubUrlNumber)
+            while (tempCount < tempSubUrlList.Count && tempCount < vMaxSubUrlNumber)
             {
                 if (mySearchStop)
                 {
                     break;
                 }
-                string tempUrl = tempSubUrlList[che];
+                string tempUrl = tempSubUrlList[tempCount];
                 string tempHtmlSource = "";
                 // Only the home page sets ip, title and desc1; it is fetched with getHtmlSmart,
                 // and later pages with getHtmlSource as utf-8. All source is lowercased, which the
                 // lowercase-only address pattern and the href search rely on, so stored titles and
                 // descriptions are lowercase too.
-                if (che == 0)
+                if (tempCount == 0)
                 {
                     tempWebsite.ip = StaticTools.getHostIP(StaticTools.getTopDomain(tempWebsite.homepage));
                     tempHtmlSource = StaticTools.getHtmlSmart(tempWebsite.homepage).ToLower();
@@ -198,11 +198,11 @@ namespace VELDATOR
                         }
                     }
                 }
-                che++;
+                tempCount++;
             }
             // urlnumber is the number of pages fetched; emailnumber counts the whole passed list,
             // including any entries it held before the call.
-            tempWebsite.urlnumber = che;
+            tempWebsite.urlnumber = tempCount;
             tempWebsite.emailnumber = tempEmailUnitList.Count;
         }//searchEmail
         /// <summary>
