@@ -129,7 +129,7 @@ namespace VELDATOR
 
             // Tracks addresses seen on earlier pages, so each is reported once with the first page
             // where it appeared.
-            HashSet<string> tempEmailNameList_static = new HashSet<string>();//邮件名待存储序列，用来存储采集到的邮件名
+            HashSet<string> tempEmailHashSet = new HashSet<string>();//邮件名待存储序列，用来存储采集到的邮件名
             List<string> tempSubUrlList = new List<string>();//邮件搜索列，存储所有待搜索的URL
             tempSubUrlList.Add(tempWebsite.homepage);
 
@@ -170,13 +170,13 @@ namespace VELDATOR
                             break;
                         }
                         String tempName = tempEmailList[e];
-                        if (!tempEmailNameList_static.Contains(tempName))
+                        if (!tempEmailHashSet.Contains(tempName))
                         {
                             emailunit tempEmailUnit = new emailunit();
                             tempEmailUnit.name = tempName;
                             tempEmailUnit.page = tempUrl;
                             tempEmailUnitList.Add(tempEmailUnit);
-                            tempEmailNameList_static.Add(tempName);
+                            tempEmailHashSet.Add(tempName);
                         }
                     }
                 }
