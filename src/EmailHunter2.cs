@@ -216,11 +216,11 @@ namespace VELDATOR
             tempHtmlSource = tempHtmlSource.Replace("'", "\"");
             // Single quotes were turned into double quotes just above, so both quoting styles
             // match this search.
-            int vATempLoc = tempHtmlSource.IndexOf("name=\"description\"");
-            if (vATempLoc > 0)
+            int vDescIndex = tempHtmlSource.IndexOf("name=\"description\"");
+            if (vDescIndex > 0)
             {
-                int vTempEnd = tempHtmlSource.IndexOf(">", vATempLoc);
-                if (vTempEnd > vATempLoc)
+                int vTempEnd = tempHtmlSource.IndexOf(">", vDescIndex);
+                if (vTempEnd > vDescIndex)
                 {
                     string vTempResult = tempHtmlSource.Substring(1, vTempEnd);
                     // Cuts out the whole tag from its opening '<', so the content attribute is
