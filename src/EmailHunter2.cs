@@ -293,9 +293,9 @@ namespace VELDATOR
             // Rejects links to files by ending, links containing script, markup or address
             // fragments, anything starting with java, # anchors, mailto: links and queries without
             // '='. Example: "list.asp?page=2" passes and "go.php?abc" fails.
-            string[] vIgnoreExtenNames1 = new string[0];
+            string[] vIgnoreExtenNames = new string[0];
             //忽略某些程序中的URL
-            vIgnoreExtenNames1 = new string[] {".bat",".bak",
+            vIgnoreExtenNames = new string[] {".bat",".bak",
             ".jpg",".gif",".png",".bmp",".ico",".cur",".pic",
             ".exe",".zip",".gz",".rar",".txt",".pdf",
             ".doc",".docx",".wps",".xls",".xlsx",".ppt",".pptx",".apk",".tif",
@@ -304,10 +304,10 @@ namespace VELDATOR
             ".mp4",".wmv",".wav",
             ".swf",".less"
             };
-            string[] vIgnoreExtenNames2 = new string[0];
-            vIgnoreExtenNames2 = new string[] { ".jsp?", ".js?", ".css?", "@","tencent://","+","{","}","<",">",
+            string[] vIgnoreSubstrings = new string[0];
+            vIgnoreSubstrings = new string[] { ".jsp?", ".js?", ".css?", "@","tencent://","+","{","}","<",">",
             "@"};
-            foreach (string vIgnoreName in vIgnoreExtenNames1) //忽略特定动态程序文件
+            foreach (string vIgnoreName in vIgnoreExtenNames) //忽略特定动态程序文件
             {
                 // Only endings are tested here, so "photo.jpg?w=1" is not caught by this list and
                 // passes the checks below.
@@ -316,7 +316,7 @@ namespace VELDATOR
                     return false;
                 }
             }
-            foreach (string vIgnoreName in vIgnoreExtenNames2) //忽略特定动态程序文件
+            foreach (string vIgnoreName in vIgnoreSubstrings) //忽略特定动态程序文件
             {
                 if (tempUrl.Contains(vIgnoreName))
                 {
