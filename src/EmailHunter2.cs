@@ -293,9 +293,8 @@ namespace VELDATOR
             // Rejects links to files by ending, links containing script, markup or address
             // fragments, anything starting with java, # anchors, mailto: links and queries without
             // '='. Example: "list.asp?page=2" passes and "go.php?abc" fails.
-            string[] vIgnoreExtenNames = new string[0];
             //忽略某些程序中的URL
-            vIgnoreExtenNames = new string[] {".bat",".bak",
+            string[] vIgnoreExtenNames = new string[] {".bat",".bak",
             ".jpg",".gif",".png",".bmp",".ico",".cur",".pic",
             ".exe",".zip",".gz",".rar",".txt",".pdf",
             ".doc",".docx",".wps",".xls",".xlsx",".ppt",".pptx",".apk",".tif",
@@ -304,8 +303,7 @@ namespace VELDATOR
             ".mp4",".wmv",".wav",
             ".swf",".less"
             };
-            string[] vIgnoreSubstrings = new string[0];
-            vIgnoreSubstrings = new string[] { ".jsp?", ".js?", ".css?", "@","tencent://","+","{","}","<",">",
+            string[] vIgnoreSubstrings = new string[] { ".jsp?", ".js?", ".css?", "@","tencent://","+","{","}","<",">",
             "@"};
             foreach (string vIgnoreName in vIgnoreExtenNames) //忽略特定动态程序文件
             {
