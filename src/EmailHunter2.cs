@@ -96,8 +96,6 @@ namespace VELDATOR
                 // the whole crawl finishes.
                 if (tempWebsite != null)
                 {
-                    String tempHomePage = tempWebsite.homepage;
-
                     //开始搜索邮件地址
                     Result_EmailHunter tempResultEmailHunter = new Result_EmailHunter();
                     List<emailunit> tempEmailUnitList = new List<emailunit>();

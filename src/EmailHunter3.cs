@@ -105,7 +105,6 @@ namespace VELDATOR
                 calriren_website tempWebsite = (calriren_website)tempObject;
                 System.Console.WriteLine("邮件地址遍历采集线程已经成功启动");
 
-                string tempUrl = tempWebsite.homepage;
                 Result_EmailHunter tempResult = new Result_EmailHunter();
 
 
