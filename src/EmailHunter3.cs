@@ -108,18 +108,18 @@ namespace VELDATOR
                 Result_EmailHunter tempResult = new Result_EmailHunter();
 
 
-                List<emailunit> tempEmailSet = new List<emailunit>();
+                List<emailunit> tempEmailUnitList = new List<emailunit>();
 
                 switch (mySearchMode)
                 {               
                     case 0:
-                        SearchEmails_Normal(tempEmailSet, tempWebsite, Config.searchMaxSubUrl);
+                        SearchEmails_Normal(tempEmailUnitList, tempWebsite, Config.searchMaxSubUrl);
                         break;
                     case 1:
-                        SearchEmails_Classic(tempEmailSet, tempWebsite, Config.searchMaxSubUrl);
+                        SearchEmails_Classic(tempEmailUnitList, tempWebsite, Config.searchMaxSubUrl);
                         break;
                     case 2:
-                        SearchEmails_Quick(tempEmailSet, tempWebsite, Config.searchMaxSubUrl);
+                        SearchEmails_Quick(tempEmailUnitList, tempWebsite, Config.searchMaxSubUrl);
                         break;
                 }
 
@@ -127,7 +127,7 @@ namespace VELDATOR
                 // The result is enqueued even for sites the filter rejected. Those results carry
                 // an empty address list and urlnumber -9.
                 tempResult.website = tempWebsite;
-                tempResult.emailunitlist = tempEmailSet;
+                tempResult.emailunitlist = tempEmailUnitList;
                 lock (queueResult)
                 {
                     queueResult.Enqueue(tempResult);

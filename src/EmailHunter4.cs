@@ -95,12 +95,12 @@ namespace VELDATOR
                 Result_EmailHunter tempResult = new Result_EmailHunter();
 
 
-                List<emailunit> tempEmailSet = new List<emailunit>();
+                List<emailunit> tempEmailUnitList = new List<emailunit>();
 
-                SearchEmails(tempEmailSet, tempWebsite, Config.searchMaxSubUrl);
+                SearchEmails(tempEmailUnitList, tempWebsite, Config.searchMaxSubUrl);
 
                 tempResult.website = tempWebsite;
-                tempResult.emailunitlist = tempEmailSet;
+                tempResult.emailunitlist = tempEmailUnitList;
                 lock (queueResult)
                 {
                     queueResult.Enqueue(tempResult);
