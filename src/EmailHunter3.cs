@@ -386,8 +386,8 @@ namespace VELDATOR
                     break;
                 }
 
-                string tempHtmlSource2 = StaticTools.getHtmlSource(tempItem, "utf-8");
-                List<string> tempEmailNames = EmailFilter.findEmailNames(tempHtmlSource2);
+                string tempSubHtmlSource = StaticTools.getHtmlSource(tempItem, "utf-8");
+                List<string> tempEmailNames = EmailFilter.findEmailNames(tempSubHtmlSource);
 
                 if (tempEmailNames.Count > 0)
                 {
@@ -425,8 +425,8 @@ namespace VELDATOR
                     break;
                 }
 
-                string tempHtmlSource2 = StaticTools.getHtmlSource(tempItem, "utf-8");
-                List<string> tempEmailNames = EmailFilter.findEmailNames(tempHtmlSource2);
+                string tempSubHtmlSource = StaticTools.getHtmlSource(tempItem, "utf-8");
+                List<string> tempEmailNames = EmailFilter.findEmailNames(tempSubHtmlSource);
 
                 if (tempEmailNames.Count > 0)
                 {
@@ -585,8 +585,8 @@ namespace VELDATOR
                     break;
                 }
 
-                string tempHtmlSource2 = StaticTools.getHtmlSource(tempItem, "utf-8");
-                List<string> tempEmailNames = EmailFilter.findEmailNames(tempHtmlSource2);
+                string tempSubHtmlSource = StaticTools.getHtmlSource(tempItem, "utf-8");
+                List<string> tempEmailNames = EmailFilter.findEmailNames(tempSubHtmlSource);
 
                 if (tempEmailNames.Count > 0)
                 {

@@ -235,15 +235,15 @@ namespace VELDATOR
                 }
 
 
-                string tempHtmlSource2 = StaticTools.getHtmlSource(tempItem, "utf-8");
+                string tempSubHtmlSource = StaticTools.getHtmlSource(tempItem, "utf-8");
 
                 
-                System.Console.WriteLine("[完成" + tempHtmlSource2.Length + "]" + tempItem);               
+                System.Console.WriteLine("[完成" + tempSubHtmlSource.Length + "]" + tempItem);               
 
                 
 
 
-                List<string> tempEmailNames = EmailFilter.findEmailNames(tempHtmlSource2);
+                List<string> tempEmailNames = EmailFilter.findEmailNames(tempSubHtmlSource);
 
 
                 if (tempEmailNames.Count > 0)
@@ -284,12 +284,12 @@ namespace VELDATOR
                         break;
                     }
 
-                    string tempHtmlSource2 = StaticTools.getHtmlSource(tempItem, "utf-8");
+                    string tempSubHtmlSource = StaticTools.getHtmlSource(tempItem, "utf-8");
 
 
-                    System.Console.WriteLine("[完成" + tempHtmlSource2.Length + "]" + tempItem);
+                    System.Console.WriteLine("[完成" + tempSubHtmlSource.Length + "]" + tempItem);
 
-                    List<string> tempEmailNames = EmailFilter.findEmailNames(tempHtmlSource2);
+                    List<string> tempEmailNames = EmailFilter.findEmailNames(tempSubHtmlSource);
 
                     if (tempEmailNames.Count > 0)
                     {
