@@ -666,10 +666,10 @@ namespace VELDATOR
                 if (tempJingHaoIndex > tempDescIndex)
                 {
                     string tempStr = tempHtmlSource.Substring(1, tempJingHaoIndex);
-                    int tempIndex2 = tempStr.LastIndexOf("<");
-                    if (tempIndex2 > 0)
+                    int tempTagStartIndex = tempStr.LastIndexOf("<");
+                    if (tempTagStartIndex > 0)
                     {
-                        tempStr = tempStr.Substring(tempIndex2, tempJingHaoIndex - tempIndex2);
+                        tempStr = tempStr.Substring(tempTagStartIndex, tempJingHaoIndex - tempTagStartIndex);
                         tempStr = StaticTools.midEx(tempStr, "content=\"", "\"");
                         tempStr = tempStr.Replace("\"", "");
                         return tempStr;
@@ -706,12 +706,12 @@ namespace VELDATOR
                     tempIndex = tempText.IndexOf("href=\"", tempIndex);
                     if (tempIndex > 0)
                     {
-                        int tempIndex2 = tempText.IndexOf("\"", tempIndex + 6);
-                        if (tempIndex2 > 0)
+                        int tempEndIndex = tempText.IndexOf("\"", tempIndex + 6);
+                        if (tempEndIndex > 0)
                         {
                             // Example: for href="/about.html", the value runs from just past the
                             // six-character marker to the next quote, giving /about.html.
-                            string tempSubUrl = tempText.Substring(tempIndex + 6, tempIndex2 - tempIndex - 6);
+                            string tempSubUrl = tempText.Substring(tempIndex + 6, tempEndIndex - tempIndex - 6);
                             tempIndex = tempIndex + 6;
                             tempSubUrl = tempSubUrl.Trim();
 
