@@ -224,9 +224,9 @@ namespace VELDATOR
             }
 
 
-            // i2 counts every address found on priority pages, repeats included, and decides below
-            // whether ordinary pages are searched.
-            int i2 = 0;
+            // tempGoodEmailCount counts every address found on priority pages, repeats included,
+            // and decides below whether ordinary pages are searched.
+            int tempGoodEmailCount = 0;
             foreach (string tempItem in tempGoodSubUrlList)
             {
                 if (tempNumber > tempMaxUrlNumber || mySearchStop == true)
@@ -264,7 +264,7 @@ namespace VELDATOR
                             tempEmailUnitList.Add(tempEmailUnit);
                             tempEmailHashSet.Add(tempEmailName);
                         }
-                        i2++;
+                        tempGoodEmailCount++;
                     }
                 }
 
@@ -272,10 +272,11 @@ namespace VELDATOR
                 tempNumber++;
             }
 
-            // Example: if a contact page lists only an address already found on the homepage, i2
-            // is 1 and the ordinary links are skipped. Only when the priority pages yield nothing
-            // at all does the crawl spend its remaining budget on ordinary links.
-            if (i2 == 0)
+            // Example: if a contact page lists only an address already found on the homepage,
+            // tempGoodEmailCount is 1 and the ordinary links are skipped. Only when the priority
+            // pages yield nothing at all does the crawl spend its remaining budget on ordinary
+            // links.
+            if (tempGoodEmailCount == 0)
             {
                 foreach (string tempItem in tempBadSubUrlList)
                 {
