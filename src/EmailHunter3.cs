@@ -576,7 +576,6 @@ namespace VELDATOR
             }
 
 
-            int i2 = 0;
             // This loop over priority links is the last stage of the quick crawl.
             foreach (string tempItem in tempGoodSubUrlList)
             {
@@ -606,7 +605,6 @@ namespace VELDATOR
                             tempEmailUnitList.Add(tempEmailUnit);
                             tempEmailHashSet.Add(tempEmailName);
                         }
-                        i2++;
                     }
                 }
 
