@@ -630,10 +630,10 @@ namespace VELDATOR
             // These are plain substring tests, so a keyword anywhere counts: "/wholesale.html"
             // matches "sale" and "/mailbox" matches "mail". Callers pass either a URL or link
             // text. Matching is case-sensitive, and every keyword is lower case.
-            String[] tempStrArray = { "faq", "contact", "staff", "story", "company", "about", "employ", "profile", "privacy", "information", "corporat", "vendor", "team", "sale", "overview", "address", "agent", "feedback", "history", "location", "office", "team", "guide", "help", "mail", "service", "join", "question" };
-            foreach (String tempString in tempStrArray)
+            String[] tempKeywords = { "faq", "contact", "staff", "story", "company", "about", "employ", "profile", "privacy", "information", "corporat", "vendor", "team", "sale", "overview", "address", "agent", "feedback", "history", "location", "office", "team", "guide", "help", "mail", "service", "join", "question" };
+            foreach (String tempKeyword in tempKeywords)
             {
-                if (tempUrl.Contains(tempString))
+                if (tempUrl.Contains(tempKeyword))
                 {
                     return true;
                 }
