@@ -220,7 +220,7 @@ namespace VELDATOR
             }
             catch (Exception ex)
             {
-                System.Console.WriteLine("[SearchEmails]获取超链结出错:" + ex.Message.ToString());
+                System.Console.WriteLine("[SearchEmails]获取超链结出错:" + ex.Message);
             }
 
 
