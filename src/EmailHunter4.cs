@@ -343,14 +343,14 @@ namespace VELDATOR
             int tempDescIndex = tempHtmlSource.IndexOf("name=\"description\"");
             if (tempDescIndex > 0)
             {
-                int tempJingHaoIndex = tempHtmlSource.IndexOf(">", tempDescIndex);
-                if (tempJingHaoIndex > tempDescIndex)
+                int tempTagEndIndex = tempHtmlSource.IndexOf(">", tempDescIndex);
+                if (tempTagEndIndex > tempDescIndex)
                 {
-                    string tempStr = tempHtmlSource.Substring(1, tempJingHaoIndex);
+                    string tempStr = tempHtmlSource.Substring(1, tempTagEndIndex);
                     int tempTagStartIndex = tempStr.LastIndexOf("<");
                     if (tempTagStartIndex > 0)
                     {
-                        tempStr = tempStr.Substring(tempTagStartIndex, tempJingHaoIndex - tempTagStartIndex);
+                        tempStr = tempStr.Substring(tempTagStartIndex, tempTagEndIndex - tempTagStartIndex);
                         tempStr = StaticTools.midEx(tempStr, "content=\"", "\"");
                         tempStr = tempStr.Replace("\"", "");
                         return tempStr;
